@@ -1,0 +1,45 @@
+using UnityEngine;
+using System;
+using UnityEngine.UI;
+
+
+public class WaVTimer : MonoBehaviour {
+
+	public Text hour;
+	public Text minute;
+	public Text sec;
+	
+	private int mins;
+	private int secs;
+	public static bool bTimer;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (PlayerPrefsX.GetBool ("VideoTimer")) {
+
+			// Counts down from the minute stored in CurrentMinute. C# % keeps the sign, so a
+			// negative difference adds to the count: with a stored 50 and a current 10 it gives
+			// 59+40=99.
+			mins = 59 - (DateTime.Now.Minute - PlayerPrefs.GetInt ("CurrentMinute")) % 60;
+			if (mins == 60) {
+				mins = 0;
+			}
+			secs = 60 - DateTime.Now.Second;
+			if (secs == 60) {
+				secs = 0;
+			}
+			
+			// Hours are 3 minus the hours passed since CurrentHour, with no wrap at midnight.
+			hour.text = string.Format ("{0:00}", 3 - (DateTime.Now.Hour - PlayerPrefs.GetInt ("CurrentHour"))) + " : ";
+			minute.text = string.Format ("{0:00}", mins) + " : ";
+			sec.text = string.Format ("{0:00}", secs);
+
+		}
+	}
+}
