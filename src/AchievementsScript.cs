@@ -121,7 +121,7 @@ public class AchievementsScript : MonoBehaviour {
 		{
 			PlayerPrefsX.SetBool("isWorldClass", value);
 			PlayerPrefs.Save();
-            New_Challenge_manager.AchievedAchievements[4] = true;
+            New_Challenge_manager.AchievedAchievements[3] = true;
         }
 	}
 
@@ -132,7 +132,7 @@ public class AchievementsScript : MonoBehaviour {
 		{
 			PlayerPrefsX.SetBool("isLegendary", value);
 			PlayerPrefs.Save();
-            New_Challenge_manager.AchievedAchievements[5] = true;
+            New_Challenge_manager.AchievedAchievements[4] = true;
         }
 	}
 	public static bool isChampionOfChallenges

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the selected tournament index; the setter method has an empty body and changes nothing.
+/// Holds the selected tournament index.
 /// </summary>
 public class CurrentTournamentSelected : MonoBehaviour {
 
@@ -9,6 +9,7 @@ public class CurrentTournamentSelected : MonoBehaviour {
 	public int Current_tournamentSelectd = 0;
 
 	public void Curret_TournamentSelectd(int Current){
+		Current_tournamentSelectd = Current;
 	} 
 
 }

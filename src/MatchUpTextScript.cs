@@ -14,8 +14,8 @@ public class MatchUpTextScript : MonoBehaviour {
 	/// </summary>
 	void OnEnable () {
 		MatchText=GetComponent<Text>();
-		 // Only "Tri Nations" sets a label; other tournaments leave the text unchanged.
-		 if(GameConstants.currentTournament=="Tri Nations"){
+		 // Only the Tri Series (Tournament1) sets a label; other tournaments leave the text unchanged.
+		 if(GameConstants.currentTournament=="Tournament1"){
 			//for Match1
 			if(matchNo==1){
 				MatchText.text=PlayerPrefs.GetString("PlayerTeam")+ " vs " + PlayerPrefs.GetString("TriNationsOpponent1");
@@ -38,7 +38,7 @@ public class MatchUpTextScript : MonoBehaviour {
 			}	
 	}
 		
-		if(GameConstants.currentTournament=="Champion Series"){
+		if(GameConstants.currentTournament=="Tournament2"){
 		}
 	}
 }

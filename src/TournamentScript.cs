@@ -20,6 +20,7 @@ public class TournamentScript : MonoBehaviour {
 	public static int currentRound = 1;
 	public static int currentMatch = 1;
 	public static int currentTeam = 0;
+	public int playerNo;
 
 	bool isgroup1Selected=true;
 
@@ -42,12 +43,8 @@ public class TournamentScript : MonoBehaviour {
 	public Sprite[] flags = new Sprite[14];
 	public Sprite[] teamFlag = new Sprite[8];
 
-	/// <summary>
-	/// The null check after the assignment can never pass, so Awake always leaves _inst null.
-	/// </summary>
 	void Awake(){
-		_inst = null;
-		if (_inst != null) {
+		if (_inst == null) {
 			_inst = this;
 		}
 		
