@@ -30,7 +30,7 @@ public static class Scenes
 	static GameObject Obj(string name, params Type[] scripts) => Obj(name, null, true, scripts);
 
 	static T Label<T>(string name, GameObject parent) where T : Component =>
-		Obj(name, parent, true, typeof(Text), typeof(T)).GetComponent<T>();
+		Obj(name, parent, true, typeof(T) == typeof(Text) ? new[] { typeof(Text) } : new[] { typeof(Text), typeof(T) }).GetComponent<T>();
 
 	static T[] Array<T>(int length) => new T[length];
 
@@ -56,6 +56,7 @@ public static class Scenes
 
 	static void Menu()
 	{
+		var tournament = Obj("TournamentScript", typeof(TournamentScript), typeof(Tournament1Script), typeof(Tournament2Script), typeof(Tournament3Script), typeof(Tournament4Script1)).GetComponent<TournamentScript>();
 		var menu = Obj("MenuScreenScript", typeof(MenuScreenScript), typeof(MenuVisibilityScript), typeof(BackButton));
 		var v = menu.GetComponent<MenuVisibilityScript>();
 		GameObject Panel(string name) => Obj(name, menu, false);
@@ -94,7 +95,10 @@ public static class Scenes
 		Obj("LeagueTeamSelection", v.leagueTeamSelectionScreen, true, typeof(TeamSelection)).GetComponent<TeamSelection>().Selected_team_green_panel = Array<GameObject>(14);
 		Obj("PlayerSelectionScript", v.playerSelectionScreen, true, typeof(PlayerSelectionScript)).GetComponent<PlayerSelectionScript>().playerNames = Array<Text>(14);
 		Label<PlayerTeamScript>("PlayerTeamLabel", v.playerSelectionScreen);
-		Obj("OpponentText", v.preMatchScreen, true, typeof(OpponentTextScript));
+		tournament.opponentNameText = Label<Text>("OpponentName", v.preMatchScreen);
+		tournament.opponentscoreText = Label<Text>("OpponentScore", v.preMatchScreen);
+		tournament.opponentFlagImage = Obj("OpponentFlag", v.preMatchScreen, true, typeof(Image)).GetComponent<Image>();
+		Obj("OpponentText", v.preMatchScreen, true, typeof(Text), typeof(OpponentTextScript));
 		for (int m = 1; m <= 4; m++) Label<MatchUpTextScript>("MatchUp" + m, v.preMatchScreen).matchNo = m;
 		var knockout = Obj("Knockout_setup", v.knockoutScreen, true, typeof(Knockout_setup)).GetComponent<Knockout_setup>();
 		knockout.Team_icon_button = Array<Image>(7);
@@ -102,7 +106,9 @@ public static class Scenes
 		knockout.button_texts = Array<Text>(7);
 		knockout.Info_lock_buttons = Array<Image>(7);
 		knockout.Team_icons = Array<Sprite>(8);
-		Obj("KnockoutOpponentText", v.knockoutScreen, true, typeof(OpponentTextScript));
+		knockout.DescriptionScreen = Obj("DescriptionScreen", v.knockoutScreen).transform;
+		knockout.DescriptionScreen.localScale = Vector3.zero;
+		Obj("KnockoutOpponentText", knockout.DescriptionScreen.gameObject, true, typeof(Text), typeof(OpponentTextScript));
 		var transition = Obj("TransitionEffect", v.challengeScreen, true, typeof(TransitionEffect),
 			typeof(Challange_level_1), typeof(Challange_level_2), typeof(Challange_level_3), typeof(Challange_level_4), typeof(Challange_level_5)).GetComponent<TransitionEffect>();
 		transition.locked_levels = Array<GameObject>(4);
@@ -123,8 +129,7 @@ public static class Scenes
 		Obj("NetPracticeBowlerSelection", v.bowlerSelectionScreen, true, typeof(NetPracticeBowlerSelection));
 		Obj("TrophyScript", v.trophiesScreen, true, typeof(TrophyScript));
 
-		Obj("CareerScript", typeof(CareerScript));
-		Obj("TournamentScript", typeof(TournamentScript), typeof(Tournament1Script), typeof(Tournament2Script), typeof(Tournament3Script), typeof(Tournament4Script1));
+		Obj("CareerScript", typeof(CareerScript)).GetComponent<CareerScript>().careerScreen = v.careerScreen;
 		Obj("SetImageScript", typeof(SetImageScript));
 		Obj("Knockout_challenges", typeof(Knockout_challenges)).GetComponent<Knockout_challenges>().Match_conditions = Array<string>(7);
 	}

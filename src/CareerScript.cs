@@ -7,6 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class CareerScript : MonoBehaviour {
 
+	public GameObject careerScreen;
 	public Text playerNameText;
 	public Text battingStyleText;
 	public Text teamText;
@@ -193,9 +194,10 @@ public class CareerScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shows the saved profile and the counters on the career screen.
+	/// Shows the career screen with the saved profile and the counters.
 	/// </summary>
 	public void init () {
+		careerScreen.SetActive (true);
 		playerNameText.text = PlayerPrefs.GetString ("Player Profile Name");
 		battingStyleText.text = PlayerPrefs.GetString ("Player Batting Style");
 		teamText.text = PlayerPrefs.GetString ("PlayerTeam");

@@ -68,6 +68,7 @@ public class MenuVisibilityScript : MonoBehaviour {
 			hideAllScreens();
 			loseScreen.SetActive(true);
 		} else if (GameConstants.currentScreen == ScreensEnum.PlayerSelectionScreen) {
+			TournamentScript._inst.newGame();
 			modeSelectionVisibility("TeamSelection");
 		} else if (GameConstants.isProfileScreenOn) {
 			modeSelectionVisibility("Profile");
@@ -106,8 +107,8 @@ public class MenuVisibilityScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Opens a mode's screen: "Tournament", "TeamSelection", "LeagueTeamSelection",
-	/// "PlayerSelection", "ImpresSelector" (the challenge levels), "SuperScorer", "BowlerSelection",
+	/// Opens a mode's screen: "Tournament", "TeamSelection" (the league teams for the Premier
+	/// Knockout), "PlayerSelection", "ImpresSelector" (the challenge levels), "SuperScorer", "BowlerSelection",
 	/// "Profile", "Career" or "Trophies". A mode clears the flags of the other modes.
 	/// </summary>
 	public void modeSelectionVisibility (string mode) {
@@ -121,11 +122,12 @@ public class MenuVisibilityScript : MonoBehaviour {
 			screen = ScreensEnum.TournamentSelectionScreen;
 			break;
 		case "TeamSelection":
-			teamSelectionScreen.SetActive(true);
-			screen = ScreensEnum.OpponentSelectionScreen;
-			break;
-		case "LeagueTeamSelection":
-			leagueTeamSelectionScreen.SetActive(true);
+			GameConstants.isNetPractice = false;
+			GameConstants.isChallengeMode = false;
+			if (GameConstants.currentTournament == "Tournament4")
+				leagueTeamSelectionScreen.SetActive(true);
+			else
+				teamSelectionScreen.SetActive(true);
 			screen = ScreensEnum.OpponentSelectionScreen;
 			break;
 		case "PlayerSelection":
@@ -153,7 +155,6 @@ public class MenuVisibilityScript : MonoBehaviour {
 			screen = ScreensEnum.ProfileScreen;
 			break;
 		case "Career":
-			careerScreen.SetActive(true);
 			careerscript.init();
 			screen = ScreensEnum.CareerScreen;
 			break;

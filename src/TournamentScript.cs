@@ -38,6 +38,14 @@ public class TournamentScript : MonoBehaviour {
 
 	//UI Element For Opponent Score Card 
 	public Text opponentscoreText;
+	public Text opponentNameText;
+	public Image opponentFlagImage;
+
+	/// <summary>
+	/// The countries in the order of GameConstants.setOpponentColor, which MyCountryID follows.
+	/// </summary>
+	protected string[] countries = {"India","Australia","New Zealand","South Africa","Pakistan","Sri Lanka","England","West Indies",
+		"Bangladesh","Zimbabwe","Ireland","U.A.E","Scotland","Afghanistan"};
 
 	//Flag and Team Sprites
 	public Sprite[] flags = new Sprite[14];
@@ -68,8 +76,18 @@ public class TournamentScript : MonoBehaviour {
 	public static TournamentScript _inst;
 
 	public virtual void playerTeam(int teamNo) {
-		
-	
+		if(GameConstants.currentTournament == "Tournament1"){
+			_tournament1Script.playerTeam(teamNo);
+		}
+		if(GameConstants.currentTournament == "Tournament2"){
+			_tournament2Script.playerTeam(teamNo);
+		}
+		if(GameConstants.currentTournament == "Tournament3"){
+			_tournament3Script.playerTeam(teamNo);
+		}
+		if(GameConstants.currentTournament == "Tournament4"){
+			_tournament4Script.playerTeam(teamNo);
+		}
 	}
 	
 	/// <summary>
@@ -252,6 +270,96 @@ public class TournamentScript : MonoBehaviour {
 		array = tempArray.ToArray ();
 
 		return array;
+	}
+
+	/// <summary>
+	/// A tournament's state from its first match.
+	/// </summary>
+	protected void startTournament(){
+		GameConstants.matchesPlayed = 0;
+		GameConstants.currentRound = 1;
+		GameConstants.isFinal = false;
+		GameConstants.isSemiQualified = false;
+		GameConstants.isKnockedFromSemis = false;
+		GameConstants.isTournamentOver = false;
+		GameConstants.isKnockedOut = false;
+		GameConstants.loseCount = 0;
+		GameConstants.storedOpponentScore = 0;
+		MatchManager.Power_cup_semi_lost = false;
+		isPlayerTeamSelected = false;
+	}
+
+	/// <summary>
+	/// Records the player's country and deals the others as the opponents.
+	/// </summary>
+	protected void chooseCountry(int teamNo){
+		PlayerPrefs.SetString("PlayerTeam", countries[teamNo]);
+		GameConstants.MyCountryID = teamNo;
+		removeEntry(countries, countries[teamNo]);
+		isPlayerTeamSelected = true;
+	}
+
+	/// <summary>
+	/// The squad of the player's team, in its saved order.
+	/// </summary>
+	protected void showSquad(){
+		assignPlayerProfile();
+		MenuVisibilityScript._inst.modeSelectionVisibility("PlayerSelection");
+		playerselectionscript = GameObject.Find("PlayerSelectionScript").GetComponent<PlayerSelectionScript>();
+		setimageScript = GameObject.Find("SetImageScript").GetComponent<SetImageScript>();
+		playerselectionscript.SetPlayers();
+		setimageScript.getImages();
+	}
+
+	/// <summary>
+	/// The pre-match screen against the opponent: name, flag and the target to chase.
+	/// </summary>
+	protected void showOpponent(string opponent){
+		PlayerPrefs.SetString("NextOpponent", opponent);
+		currentTeam = Array.IndexOf(PlayerPrefsX.GetStringArray("Current Tournament Teams"), opponent);
+		GameConstants.setOpponentColor(opponent);
+		_inst.opponentNameText.text = opponent;
+		_inst.opponentFlagImage.sprite = setCountryFlag(opponent);
+		_inst.opponentscoreText.text = new ScoreGeneratorScript().GenerateScore().ToString();
+		PlayerPrefs.Save();
+		MenuVisibilityScript._inst.preMatchScreenVisiblity();
+		OpponentTextScript.callEnable = true;
+	}
+
+	/// <summary>
+	/// The opponent of the k-th match of a tournament, from the dealt teams.
+	/// </summary>
+	protected string opponentAt(int k){
+		string[] teams = PlayerPrefsX.GetStringArray("Current Tournament Teams");
+		return teams[k % teams.Length];
+	}
+
+	/// <summary>
+	/// The title: the trophy, the next tournament open, the achievements reported, no tournament in
+	/// progress.
+	/// </summary>
+	protected void winTournament(int tournament, int next){
+		PlayerPrefs.SetInt("Tournament" + tournament + " Unlocked", 2);
+		if(PlayerPrefs.GetInt("Tournament" + next + " Unlocked") == -1){
+			PlayerPrefs.SetInt("Tournament" + next + " Unlocked", 1);
+		}
+		PlayerPrefs.SetString("Tournament in Progress", "None");
+		PlayerPrefs.Save();
+		GameConstants.isFinalTourneyWon = true;
+		startTournament();
+		EndScreenScript._inst.LogAchivements();
+		MenuVisibilityScript._inst.modeSelectionVisibility("Trophies");
+	}
+
+	/// <summary>
+	/// Out of the tournament: no tournament in progress, back to the main menu.
+	/// </summary>
+	protected void knockedOut(){
+		startTournament();
+		GameConstants.isKnockedOut = true;
+		PlayerPrefs.SetString("Tournament in Progress", "None");
+		PlayerPrefs.Save();
+		MenuVisibilityScript._inst.loadMenuScreen();
 	}
 
 	public virtual void setPlayerTeam(){

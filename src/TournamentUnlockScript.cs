@@ -24,9 +24,8 @@ public class TournamentUnlockScript : MonoBehaviour {
 	public Text powercup_text, championsCup_text, premierKnockout_text;
 
 	void OnEnable(){
-		// Only a stored value of 2 counts as open here; yesBtnHandler saves 1, and -1 means the
-		// tournament is won through play.
-		if (PlayerPrefs.GetInt ("Tournament4 Unlocked")==2) {
+		// -1 is locked, 1 open (bought, or opened by a win), 2 won; both 1 and 2 count as open.
+		if (PlayerPrefs.GetInt ("Tournament4 Unlocked")>=1) {
 			this.tournament4_Locked.SetActive(false);
 			this.tournament4_Btn.interactable = true;
 			// Gold for open tournaments, white for locked ones.
@@ -35,7 +34,7 @@ public class TournamentUnlockScript : MonoBehaviour {
 		else
 			premierKnockout_text.color =  new Color(1f,1f,1f,1f);
 		
-		if (PlayerPrefs.GetInt ("Tournament3 Unlocked")==2) {
+		if (PlayerPrefs.GetInt ("Tournament3 Unlocked")>=1) {
 			this.tournament3_Locked.SetActive(false);
 			this.tournament3_Btn.interactable = true;
 			championsCup_text.color =  new Color(1f,0.76f,0f,1f);
@@ -43,7 +42,7 @@ public class TournamentUnlockScript : MonoBehaviour {
 			championsCup_text.color =  new Color(1f,1f,1f,1f);
 		}
 		
-		if (PlayerPrefs.GetInt ("Tournament2 Unlocked")==2) {
+		if (PlayerPrefs.GetInt ("Tournament2 Unlocked")>=1) {
 			this.tournament2_Locked.SetActive(false);
 			this.tournament2_Btn.interactable = true;
 			powercup_text.color =  new Color(1f,0.76f,0f,1f);
@@ -68,8 +67,7 @@ public class TournamentUnlockScript : MonoBehaviour {
             // If coins are short, the shop opens on its coin tab and nothing is charged.
             if (StoreHelper.totalUserCoins >= GameConstants.Tour02Coins)
             {
-                // Saves 1, not 2, so OnEnable's gold colour and unlocked state do not apply to a
-                // tournament bought here.
+                // A bought tournament is open (1); 2 is kept for a tournament won.
                 PlayerPrefs.SetInt("Tournament2 Unlocked", 1);
                 StoreHelper.totalUserCoins = StoreHelper.totalUserCoins - GameConstants.Tour02Coins;
                 CoinScript.CallUpdate(StoreHelper.totalUserCoins);
