@@ -60,6 +60,7 @@ public class TournamentUnlockScript : MonoBehaviour {
     {
 		
         GameConstants.isFeedbackOn = false;
+        unlockPopup.SetActive(false);
 		// Needs a scene object named "MenuScreenScript"; it is looked up on every tap.
 		menuscreenscript = GameObject.Find ("MenuScreenScript").GetComponent<MenuScreenScript>();
         if (tournNo == 2)

@@ -1,0 +1,141 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : GameTest
+{
+	[Fact]
+	public void EachModesScreenOpensFromTheMainMenuAndReturns()
+	{
+		ToMenu();
+		Assert.True(Active("profileScreen"));
+		Run("tap MenuScreenScript loadMenuScreen");
+		Assert.True(Active("modeSelectionScreen"));
+		Assert.Equal(ScreensEnum.ModeSelectionScreen, GameConstants.currentScreen);
+		foreach (var (mode, screen) in new[] { ("Tournament", "tournamentSelectionScreen"), ("ImpresSelector", "challengeScreen"),
+			("SuperScorer", "superScorerScreen"), ("BowlerSelection", "bowlerSelectionScreen"), ("Career", "careerScreen"),
+			("Trophies", "trophiesScreen"), ("Profile", "profileScreen") })
+		{
+			Run("tap MenuScreenScript modeSelectionVisibility " + mode);
+			Assert.True(Active(screen), mode);
+			Assert.False(Active("modeSelectionScreen"));
+			Run("tap MenuScreenScript loadMenuScreen");
+			Assert.True(Active("modeSelectionScreen"));
+			Assert.False(Active(screen));
+		}
+		Assert.DoesNotContain(Debug.lines, l => l.StartsWith("EXCEPTION"));
+	}
+
+	[Fact]
+	public void EnteringAModeClearsTheOtherModesFlags()
+	{
+		ToMenu();
+		GameConstants.isNetPractice = true;
+		GameConstants.isChallengeMode = true;
+		Run("tap MenuScreenScript modeSelectionVisibility Tournament");
+		Assert.False(GameConstants.isNetPractice || GameConstants.isChallengeMode);
+		GameConstants.isChallengeMode = true;
+		Run("tap MenuScreenScript modeSelectionVisibility SuperScorer");
+		Assert.False(GameConstants.isChallengeMode);
+	}
+
+	[Fact]
+	public void TheProfileIsSavedAndTheCareerScreenShowsTheCounters()
+	{
+		ToMenu();
+		CareerScript.profileMatchesPlayed = 3;
+		CareerScript.profileSixesHit = 12;
+		Run("tap MenuScreenScript savePlayerProfile");
+		Assert.Equal("abc", PlayerPrefs.GetString("Player Profile Name"));
+		Assert.Equal("India", PlayerPrefs.GetString("PlayerTeam"));
+		Assert.Contains(PlayerPrefs.GetString("Player Batting Style"), new[] { "Right", "Left" });
+		Assert.True(Active("careerScreen"));
+		Assert.Equal("3", Get<UnityEngine.UI.Text>("matchesPlayedText").text);
+		Assert.Equal("12", Get<UnityEngine.UI.Text>("sixesHitText").text);
+		Assert.Equal("abc", Get<UnityEngine.UI.Text>("playerNameText").text);
+
+		Run("tap MenuScreenScript modeSelectionVisibility Profile");
+		Get<UnityEngine.UI.InputField>("inputText").text = "";
+		Run("wait 0.1");
+		Assert.False(Active("profileContinueBtn"));
+		Get<UnityEngine.UI.InputField>("inputText").text = "Sam";
+		Run("wait 0.1");
+		Assert.True(Active("profileContinueBtn"));
+	}
+
+	[Fact]
+	public void ATournamentIsBoughtOnceAndStaysOpenWhenTheMenuOpensAgain()
+	{
+		ToMenu();
+		StoreHelper.totalUserCoins = 5000;
+		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap TournamentUnlockScript showPopUp 2");
+		Assert.True(Active("unlockPopup"));
+		Run("tap TournamentUnlockScript yesBtnHandler", "wait 0.1");
+		Assert.Equal(1000, StoreHelper.totalUserCoins);
+		Assert.Equal(1, PlayerPrefs.GetInt("Tournament2 Unlocked"));
+		Assert.False(Active("unlockPopup"));
+		Run("tap MenuScreenScript loadMenuScreen");
+		Assert.Equal("1000", Get<UnityEngine.UI.Text>("CoinLabel").text);
+
+		Relaunch();
+		Run("wait 1", "tap IntroScript StartGame", "wait 1", "tap MenuScreenScript modeSelectionVisibility Tournament");
+		var unlock = Get<TournamentUnlockScript>("TournamentUnlockScript");
+		Assert.False(unlock.tournament2_Locked.activeSelf);
+		Assert.True(unlock.tournament2_Btn.interactable);
+		Assert.True(unlock.tournament3_Locked.activeSelf);
+		Assert.Equal(1000, StoreHelper.totalUserCoins);
+	}
+
+	[Fact]
+	public void TooFewCoinsOpenTheShopsCoinTabAndAWinOnlyTournamentSaysSo()
+	{
+		ToMenu();
+		StoreHelper.totalUserCoins = 100;
+		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap TournamentUnlockScript showPopUp 3");
+		Assert.Equal("Unlock by Winning Premier Knockout", Get<TournamentUnlockScript>("TournamentUnlockScript").displayText.text);
+		Assert.True(Active("OkBtn"));
+		Run("tap TournamentUnlockScript yesBtnHandler", "wait 0.1");
+		Assert.True(Active("ShopScene"));
+		Assert.True(Active("coinScreen"));
+		Assert.Equal(100, StoreHelper.totalUserCoins);
+		Assert.Equal(-1, PlayerPrefs.GetInt("Tournament3 Unlocked"));
+	}
+
+	[Fact]
+	public void TheBookieTakes1000CoinsOnceAndLowersTheTarget()
+	{
+		ToMenu();
+		StoreHelper.totalUserCoins = 2500;
+		ScoreGeneratorScript.opponentScore = 101;
+		Run("tap MenuScreenScript activateBookie", "tap MenuScreenScript activateBookie");
+		Assert.Equal(1500, StoreHelper.totalUserCoins);
+		Assert.Equal(70, ScoreGeneratorScript.opponentScore);
+	}
+
+	[Fact]
+	public void ATournamentInProgressIsContinuedOrDiscarded()
+	{
+		ToMenu();
+		PlayerPrefs.SetString("Tournament in Progress", "Tournament1");
+		PlayerPrefs.SetString("PlayerTeam", "India");
+		PlayerPrefsX.SetStringArray("Current Tournament Teams", new[] { "Ireland", "Scotland" });
+		PlayerPrefs.SetString("NextOpponent", "Scotland");
+		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap MenuScreenScript tournamentSelected Tournament1",
+			"tap MenuScreenScript checkIfNewOrContinueGame");
+		Assert.Equal("Tri-Series Tournament in progress. \nWould you like to discard it?", Get<MenuScreenScript>("MenuScreenScript").progressText.text);
+		Run("tap MenuScreenScript continueClicked");
+		Assert.True(Active("preMatchScreen"));
+		Assert.Equal("Scotland", Get<UnityEngine.UI.Text>("OpponentName").text);
+		Assert.Equal(1, TournamentScript.currentTeam);
+
+		PlayerPrefs.SetString("Tournament in Progress", "Tournament4");
+		PlayerPrefs.SetInt("knock_3", 1);
+		Run("tap MenuScreenScript tournamentSelected Tournament4", "tap MenuScreenScript newGameClicked", "wait 0.1");
+		Assert.Equal(0, PlayerPrefs.GetInt("knock_3"));
+		Assert.Equal("Tournament4", PlayerPrefs.GetString("Tournament in Progress"));
+		Assert.True(Active("leagueTeamSelectionScreen"));
+
+		Run("tap MenuScreenScript resetTourney");
+		Assert.Equal("None", PlayerPrefs.GetString("Tournament in Progress"));
+	}
+}
