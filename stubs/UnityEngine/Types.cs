@@ -71,17 +71,16 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>(), pending = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 		/// <summary>The host presses a key: down this frame, up the next.</summary>
 		public static void Press(KeyCode key) => down.Add(key);
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
 		internal static void EndFrame()
 		{
-			up.Clear(); up.UnionWith(pending); pending.Clear();
-			pending.UnionWith(down); down.Clear();
+			up.Clear(); up.UnionWith(down); down.Clear();
 		}
-		internal static void Clear() { down.Clear(); up.Clear(); pending.Clear(); }
+		internal static void Clear() { down.Clear(); up.Clear(); }
 	}
 
 	public static class Debug
