@@ -72,7 +72,12 @@ public abstract class GameTest : IDisposable
 		Run("wait 1", "tap IntroScript StartGame", "wait 1");
 	}
 
-	public void Dispose() => Environment.SetEnvironmentVariable("GAME_SERVER", null);
+	/// <summary>No script threw during the test.</summary>
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("GAME_SERVER", null);
+		Assert.DoesNotContain(UnityEngine.Debug.lines, l => l.StartsWith("EXCEPTION"));
+	}
 }
 
 /// <summary>Serves stubs/server on 127.0.0.1, as python3 -m http.server does for a run.</summary>
