@@ -24,6 +24,17 @@ public static class Host
 	{
 		var parts = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (parts.Length == 0 || parts[0].StartsWith("#")) return true;
+		try { Command(parts, line); }
+		catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException || e is InvalidCastException)
+		{
+			Debug.LogError(line + ": " + e.Message);
+		}
+		if (Engine.QuitRequested) PlayerPrefs.Save();
+		return !Engine.QuitRequested;
+	}
+
+	static void Command(string[] parts, string line)
+	{
 		switch (parts[0])
 		{
 			case "tap": Tap(Find(parts[1]), parts[2], parts.Length > 3 ? Arg(string.Join(" ", parts.Skip(3))) : null); Engine.Frame(); break;
@@ -35,8 +46,6 @@ public static class Host
 			case "quit": Application.Quit(); break;
 			default: Debug.LogError("unknown command: " + line); break;
 		}
-		if (Engine.QuitRequested) PlayerPrefs.Save();
-		return !Engine.QuitRequested;
 	}
 
 	/// <summary>The live object of that name, an active one first.</summary>

@@ -77,6 +77,7 @@ public static class Scenes
 		v.careerScreen = Panel("careerScreen");
 		v.trophiesScreen = Panel("trophiesScreen");
 		v.loadingScreen = Panel("loadingScreen");
+		v.premierLoseText = Obj("premierLoseText", v.loseScreen, false);
 		var ms = menu.GetComponent<MenuScreenScript>();
 		ms.progressPopup = Obj("progressPopup", v.tournamentSelectionScreen, false);
 		ms.inputText = Obj("inputText", v.profileScreen, true, typeof(InputField)).GetComponent<InputField>();

@@ -25,6 +25,7 @@ public class MenuVisibilityScript : MonoBehaviour {
 	public GameObject careerScreen;
 	public GameObject trophiesScreen;
 	public GameObject loadingScreen;
+	public GameObject premierLoseText;
 	public GameObject feedbackBtn;
 	public UnityEngine.UI.Text superScorerPointsText;
 
@@ -67,6 +68,9 @@ public class MenuVisibilityScript : MonoBehaviour {
 		} else if (GameConstants.currentScreen == ScreensEnum.LoseScreen) {
 			hideAllScreens();
 			loseScreen.SetActive(true);
+			// A lost knockout match sends the Premier Knockout back to its first match; that is said once.
+			premierLoseText.SetActive(MatchManager.premier_lose_text_show);
+			MatchManager.premier_lose_text_show = false;
 		} else if (GameConstants.currentScreen == ScreensEnum.PlayerSelectionScreen) {
 			TournamentScript._inst.newGame();
 			modeSelectionVisibility("TeamSelection");

@@ -38,6 +38,7 @@ namespace UnityEngine
 		/// <summary>Clears every object, timer and pending load: a fresh player.</summary>
 		public static void Reset()
 		{
+			foreach (var go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
 			objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); loads.Clear(); later.Clear();
 			Time.timeScale = 1; Time.time = 0; frameCount = 0; QuitRequested = false; CurrentScene = null;
 			Input.Clear();
