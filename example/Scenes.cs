@@ -110,8 +110,9 @@ public static class Scenes
 		knockout.DescriptionScreen = Obj("DescriptionScreen", v.knockoutScreen).transform;
 		knockout.DescriptionScreen.localScale = Vector3.zero;
 		Obj("KnockoutOpponentText", knockout.DescriptionScreen.gameObject, true, typeof(Text), typeof(OpponentTextScript));
-		var transition = Obj("TransitionEffect", v.challengeScreen, true, typeof(TransitionEffect),
-			typeof(Challange_level_1), typeof(Challange_level_2), typeof(Challange_level_3), typeof(Challange_level_4), typeof(Challange_level_5)).GetComponent<TransitionEffect>();
+		var transition = Obj("TransitionEffect", v.challengeScreen, true, typeof(TransitionEffect)).GetComponent<TransitionEffect>();
+		foreach (var level in new[] { typeof(Challange_level_1), typeof(Challange_level_2), typeof(Challange_level_3), typeof(Challange_level_4), typeof(Challange_level_5) })
+			Obj(level.Name, v.challengeScreen, true, level);
 		transition.locked_levels = Array<GameObject>(4);
 		transition.level_lock_image = Array<GameObject>(4);
 		transition.level_lock_text = Array<GameObject>(4);

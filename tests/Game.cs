@@ -52,7 +52,11 @@ public abstract class GameTest : IDisposable
 	}
 
 	/// <summary>Starts the game at the intro, as a launch does.</summary>
-	protected void Launch(string scene = "IntroScene") => Host.Start(scene);
+	protected void Launch(string scene = "IntroScene")
+	{
+		PlayerPrefs.Save();
+		Host.Start(scene);
+	}
 
 	/// <summary>Runs the host's commands, one a line.</summary>
 	protected void Run(params string[] commands)
