@@ -62,6 +62,7 @@ public class MenuVisibilityScript : MonoBehaviour {
 			hideAllScreens();
 			superScorerPointsText.text = MatchManager.netPracticeScore.ToString();
 			superScorerEndScreen.SetActive(true);
+			AdMaker.InterstitialEventOccured_superover();
 		} else if (GameConstants.currentScreen == ScreensEnum.WinScreen) {
 			hideAllScreens();
 			winScreen.SetActive(true);

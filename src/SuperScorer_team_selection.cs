@@ -11,7 +11,7 @@ public class SuperScorer_team_selection : MonoBehaviour {
 	/// 0 to 8: IND, SL, SA, PAK, WI, ENG, AUS, NZ, BAN.
 	/// </summary>
 	public int country_number = 0;
-	public GameObject country_panel, overs_panel, batting_panel, bowler_panel;
+	public GameObject country_panel, overs_panel, batting_panel;
 
 	void Awake () {
 		if (_inst == null) {
@@ -38,7 +38,7 @@ public class SuperScorer_team_selection : MonoBehaviour {
 	public void Select_batting_style (bool right) {
 		PlayerPrefs.SetString("Player Batting Style", right ? "Right" : "Left");
 		batting_panel.SetActive(false);
-		bowler_panel.SetActive(true);
+		MenuVisibilityScript._inst.modeSelectionVisibility("BowlerSelection");
 	}
 
 	/// <summary>
