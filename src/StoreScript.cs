@@ -31,6 +31,7 @@ public class StoreScript : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		storevisiblity = GetComponent<StoreVisibilityScript> ();
+		CheckTime ();
 		yield return new WaitForSeconds (.5f);
 		// The stored array must hold at least as many entries as power_shot_price, or the loop
 		// below throws an index error.
@@ -318,6 +319,19 @@ public class StoreScript : MonoBehaviour {
     {
 
     }
+
+	/// <summary>
+	/// StoreHelper tells the shop that a purchase failed or that there is no network.
+	/// </summary>
+	void PurchaseCancelled(){
+		PopUpText.text = "Purchase failed. Please try again later.";
+		AdPopUp.SetActive (true);
+	}
+
+	void NoNetwork(){
+		PopUpText.text = "Not Connected. Please check your internet connection and try again.";
+		AdPopUp.SetActive (true);
+	}
 
 	/// <summary>
 	/// Same flow as ShowAds_store; only the analytics source differs.

@@ -23,10 +23,9 @@ public class WaVTimer : MonoBehaviour {
 
 		if (PlayerPrefsX.GetBool ("VideoTimer")) {
 
-			// Counts down from the minute stored in CurrentMinute. C# % keeps the sign, so a
-			// negative difference adds to the count: with a stored 50 and a current 10 it gives
-			// 59+40=99.
-			mins = 59 - (DateTime.Now.Minute - PlayerPrefs.GetInt ("CurrentMinute")) % 60;
+			// Counts down from the minute stored in CurrentMinute; the difference wraps at the hour,
+			// so a stored 50 and a current 10 give 59-20=39.
+			mins = 59 - ((DateTime.Now.Minute - PlayerPrefs.GetInt ("CurrentMinute")) % 60 + 60) % 60;
 			if (mins == 60) {
 				mins = 0;
 			}

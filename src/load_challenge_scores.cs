@@ -30,6 +30,12 @@ public class load_challenge_scores : MonoBehaviour {
 			PlayerPrefsX.SetIntArray(entry.Key.ToString(), values);
 		}
 		PlayerPrefs.Save();
+		// The power shots in each pack, which a purchase credits.
 		_values = PlayerPrefsX.GetIntArray("Store_values");
+		StoreHelper.no_of_coins_1 = _values[0];
+		StoreHelper.no_of_coins_2 = _values[1];
+		StoreHelper.no_of_coins_3 = _values[2];
+		StoreHelper.no_of_coins_4 = _values[3];
+		StoreHelper.no_of_coins_5 = _values[4];
 	}
 }
