@@ -50,8 +50,6 @@ public static class Scenes
 		signIn.NoNetPopUp = Obj("NoNetPopUp", prizes, false);
 		signIn.UpdateGPGSPopup = Obj("UpdateGPGSPopup", prizes, false);
 		signIn.tapContinue = Obj("tapContinue", prizes, false, typeof(Button)).GetComponent<Button>();
-		var yoyo = Obj("PrizesYoyo", typeof(RawImage), typeof(PrizesYoyo));
-		yoyo.GetComponent<PrizesYoyo>().UpdateGPGSPopup = signIn.UpdateGPGSPopup;
 	}
 
 	static void Menu()
@@ -133,6 +131,8 @@ public static class Scenes
 
 		Obj("CareerScript", typeof(CareerScript)).GetComponent<CareerScript>().careerScreen = v.careerScreen;
 		Obj("SetImageScript", typeof(SetImageScript));
+		var yoyo = Obj("PrizesYoyo", typeof(RawImage), typeof(PrizesYoyo), typeof(SendEmailData)).GetComponent<PrizesYoyo>();
+		yoyo.UpdateGPGSPopup = Obj("UpdateGPGSPopup", yoyo.gameObject, false);
 		Obj("Knockout_challenges", typeof(Knockout_challenges)).GetComponent<Knockout_challenges>().Match_conditions = Array<string>(7);
 	}
 

@@ -20,9 +20,10 @@ public abstract class GameTest : IDisposable
 	{
 		Environment.SetEnvironmentVariable("GAME_PREFS", Path.Combine(Path.GetTempPath(), "game-test-prefs.json"));
 		Environment.SetEnvironmentVariable("GAME_SERVER", null);
-		var game = typeof(GameConstants).Assembly.GetTypes().Concat(typeof(PlayerPrefsX).Assembly.GetTypes())
+		var game = typeof(GameConstants).Assembly.GetTypes().Concat(typeof(PlayerPrefsX).Assembly.GetTypes()).Concat(typeof(Engine).Assembly.GetTypes())
+			.Where(t => !t.IsGenericTypeDefinition)
 			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-			.Where(f => !f.IsLiteral && !f.IsInitOnly && !f.FieldType.IsSubclassOf(typeof(Delegate)));
+			.Where(f => !f.IsLiteral && !f.FieldType.IsSubclassOf(typeof(Delegate)) && (!f.IsInitOnly || typeof(System.Collections.IList).IsAssignableFrom(f.FieldType)));
 		if (statics == null) statics = game.ToDictionary(f => f, f => Copy(f.GetValue(null)));
 		ResetStatics();
 		Engine.Reset();
@@ -40,7 +41,9 @@ public abstract class GameTest : IDisposable
 
 	static void ResetStatics()
 	{
-		foreach (var kv in statics) kv.Key.SetValue(null, Copy(kv.Value));
+		foreach (var kv in statics)
+			if (kv.Key.IsInitOnly) ((System.Collections.IList)kv.Key.GetValue(null)).Clear();
+			else kv.Key.SetValue(null, Copy(kv.Value));
 	}
 
 	/// <summary>Quits and starts the game again: what was saved stays, the statics start afresh.</summary>
@@ -68,6 +71,17 @@ public abstract class GameTest : IDisposable
 	protected static T Get<T>(string name) => Host.Find(name).GetComponent<T>();
 	protected static bool Active(string name) => Engine.Objects.Any(o => o.name == name && o.activeInHierarchy);
 	protected static bool Logged(string text) => UnityEngine.Debug.lines.Any(l => l.Contains(text));
+
+	/// <summary>A Tri Series match from the menu, the tutorial seen.</summary>
+	protected void TournamentMatch(bool final = false)
+	{
+		GameConstants.TutorialSeen = 1;
+		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap MenuScreenScript tournamentSelected Tournament1",
+			"tap TournamentScript newGame", "tap MenuScreenScript modeSelectionVisibility TeamSelection",
+			"tap TournamentScript playerTeam 0", "tap TournamentScript continueClicked", "tap TournamentScript continueClicked");
+		GameConstants.isFinal = final;
+		Run("tap MenuScreenScript LoadMatchScreen", "wait 0.1");
+	}
 
 	/// <summary>Intro, then the main menu.</summary>
 	protected void ToMenu()

@@ -8,16 +8,10 @@ public class MatchTests : GameTest
 	MatchManager Manager => Get<MatchManager>("MatchScript");
 	static string Label(string name) => Get<UnityEngine.UI.Text>(name).text;
 
-	/// <summary>A Tri Series match against a target of about 50, from the menu.</summary>
 	void StartMatch(bool final = false)
 	{
 		ToMenu();
-		GameConstants.TutorialSeen = 1;
-		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap MenuScreenScript tournamentSelected Tournament1",
-			"tap TournamentScript newGame", "tap MenuScreenScript modeSelectionVisibility TeamSelection",
-			"tap TournamentScript playerTeam 0", "tap TournamentScript continueClicked", "tap TournamentScript continueClicked");
-		GameConstants.isFinal = final;
-		Run("tap MenuScreenScript LoadMatchScreen", "wait 0.1");
+		TournamentMatch(final);
 		Assert.Equal("InGameScene", Engine.CurrentScene);
 	}
 
