@@ -18,16 +18,8 @@ public class Tournament1Script : TournamentScript {
 		PlayerPrefs.SetString("NextOpponent", teams[0]);
 	}
 
-	/// <summary>
-	/// From the team screen to the squad, from the squad to the pre-match screen.
-	/// </summary>
 	public override void continueClicked () {
-		if (GameConstants.currentScreen == ScreensEnum.OpponentSelectionScreen) {
-			if (isPlayerTeamSelected)
-				showSquad();
-		} else {
-			showOpponent(PlayerPrefs.GetString("NextOpponent"));
-		}
+		continueToSquadOrOpponent();
 	}
 
 	/// <summary>

@@ -19,12 +19,7 @@ public class Tournament2Script : TournamentScript {
 	}
 
 	public override void continueClicked () {
-		if (GameConstants.currentScreen == ScreensEnum.OpponentSelectionScreen) {
-			if (isPlayerTeamSelected)
-				showSquad();
-		} else {
-			showOpponent(PlayerPrefs.GetString("NextOpponent"));
-		}
+		continueToSquadOrOpponent();
 	}
 
 	public override void nextOpponent () {

@@ -20,12 +20,7 @@ public class Tournament3Script : TournamentScript {
 	}
 
 	public override void continueClicked () {
-		if (GameConstants.currentScreen == ScreensEnum.OpponentSelectionScreen) {
-			if (isPlayerTeamSelected)
-				showSquad();
-		} else {
-			showOpponent(PlayerPrefs.GetString("NextOpponent"));
-		}
+		continueToSquadOrOpponent();
 	}
 
 	public override void nextOpponent () {

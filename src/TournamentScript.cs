@@ -312,6 +312,18 @@ public class TournamentScript : MonoBehaviour {
 	}
 
 	/// <summary>
+	/// From the team screen to the squad, from the squad to the pre-match screen.
+	/// </summary>
+	protected void continueToSquadOrOpponent(){
+		if (GameConstants.currentScreen == ScreensEnum.OpponentSelectionScreen) {
+			if (isPlayerTeamSelected)
+				showSquad();
+		} else {
+			showOpponent(PlayerPrefs.GetString("NextOpponent"));
+		}
+	}
+
+	/// <summary>
 	/// The pre-match screen against the opponent: name, flag and the target to chase.
 	/// </summary>
 	protected void showOpponent(string opponent){

@@ -121,7 +121,9 @@ public class MenuTests : GameTest
 		PlayerPrefsX.SetStringArray("Current Tournament Teams", new[] { "Ireland", "Scotland" });
 		PlayerPrefs.SetString("NextOpponent", "Scotland");
 		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap MenuScreenScript tournamentSelected Tournament1",
-			"tap MenuScreenScript checkIfNewOrContinueGame");
+			"tap MenuScreenScript checkIfNewOrContinueGame", "tap TournamentUnlockScript Curret_TournamentSelectd 1");
+		Assert.Equal(1, Get<CurrentTournamentSelected>("TournamentUnlockScript").Current_tournamentSelectd);
+		Assert.Equal("Tournament1", PlayerPrefs.GetString("SelectedTournament"));
 		Assert.Equal("Tri-Series Tournament in progress. \nWould you like to discard it?", Get<MenuScreenScript>("MenuScreenScript").progressText.text);
 		Run("tap MenuScreenScript continueClicked");
 		Assert.True(Active("preMatchScreen"));
