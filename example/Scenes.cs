@@ -34,6 +34,21 @@ public static class Scenes
 
 	static T[] Array<T>(int length) => new T[length];
 
+	/// <summary>The eleven rows of a scorecard, on MatchManager and MatchManagerScript alike.</summary>
+	static void Scorecard(MonoBehaviour script)
+	{
+		foreach (var name in new[] { "scorePlayerNameText", "scoreRunsText", "scoreStatusText", "scoreBallsText", "scoreFoursText", "scoreSixesText" })
+			script.GetType().GetField(name).SetValue(script, Array<Text>(11));
+	}
+
+	/// <summary>The five power-shot packs' labels of a shop.</summary>
+	static void PackLabels(StoreScript store)
+	{
+		store.power_shot__blue = Array<Text>(5);
+		store.power_shot_white = Array<Text>(5);
+		store.power_shot_price = Array<Text>(5);
+	}
+
 	static void Intro()
 	{
 		// The persistent object: UpdateScript keeps it across loads.
@@ -141,12 +156,7 @@ public static class Scenes
 		var match = Obj("MatchScript", typeof(MatchManager), typeof(MatchScript), typeof(New_Challenge_manager), typeof(ALL_SCRIPTS_REF),
 			typeof(Challenge_pausescreen), typeof(NetPracticeBowlerSelection), typeof(SpriteAnimation));
 		var mm = match.GetComponent<MatchManager>();
-		mm.scorePlayerNameText = Array<Text>(11);
-		mm.scoreRunsText = Array<Text>(11);
-		mm.scoreStatusText = Array<Text>(11);
-		mm.scoreBallsText = Array<Text>(11);
-		mm.scoreFoursText = Array<Text>(11);
-		mm.scoreSixesText = Array<Text>(11);
+		Scorecard(mm);
 		mm.matchPauseScreen = Obj("matchPauseScreen", match, false);
 		mm.pauseScreenNetPractice = Obj("pauseScreenNetPractice", match, false);
 		mm.pointsScreen = Obj("pointsScreen", match, false);
@@ -161,9 +171,7 @@ public static class Scenes
 		Label<PowerShotScript>("PowerShotLabel", match);
 		var store = Obj("InGameStore", typeof(StoreScript), typeof(StoreVisibilityScript)).GetComponent<StoreScript>();
 		store.ShopScreen = Obj("ShopScreen", store.gameObject, false).transform;
-		store.power_shot__blue = Array<Text>(5);
-		store.power_shot_white = Array<Text>(5);
-		store.power_shot_price = Array<Text>(5);
+		PackLabels(store);
 		store.AdPopUp = Obj("AdPopUp", store.gameObject, false);
 		Obj("TestScript", typeof(TestScript));
 	}
@@ -173,9 +181,7 @@ public static class Scenes
 		var root = Obj("ShopScene");
 		var store = Obj("StoreScript", root, true, typeof(StoreScript), typeof(StoreVisibilityScript), typeof(StoreHelper));
 		var s = store.GetComponent<StoreScript>();
-		s.power_shot__blue = Array<Text>(5);
-		s.power_shot_white = Array<Text>(5);
-		s.power_shot_price = Array<Text>(5);
+		PackLabels(s);
 		s.AdPopUp = Obj("AdPopUp", store, false);
 		s.TimeKeeper = Obj("TimeKeeper", store, false, typeof(WaVTimer));
 		var sv = store.GetComponent<StoreVisibilityScript>();
@@ -199,11 +205,6 @@ public static class Scenes
 	static void Match()
 	{
 		var m = Obj("MatchManagerScript", typeof(MatchManagerScript)).GetComponent<MatchManagerScript>();
-		m.scorePlayerNameText = Array<Text>(11);
-		m.scoreRunsText = Array<Text>(11);
-		m.scoreStatusText = Array<Text>(11);
-		m.scoreBallsText = Array<Text>(11);
-		m.scoreFoursText = Array<Text>(11);
-		m.scoreSixesText = Array<Text>(11);
+		Scorecard(m);
 	}
 }
