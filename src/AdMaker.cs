@@ -34,28 +34,28 @@ public class AdMaker {
 		bCallExitBanner = true;
 	}
 
-	public static void InterstitialEventOccured () {
-		interstitialCounter++;
-		if (GameConstants.InterstitFreq > 0 && interstitialCounter >= GameConstants.InterstitFreq) {
-			interstitialCounter = 0;
+	/// <summary>
+	/// Counts one event; at the frequency the interstitial shows and the count starts again.
+	/// </summary>
+	static int EventOccured (int counter, int frequency) {
+		counter++;
+		if (frequency > 0 && counter >= frequency) {
 			MoPubHelper.ShowInterstitial();
+			return 0;
 		}
+		return counter;
+	}
+
+	public static void InterstitialEventOccured () {
+		interstitialCounter = EventOccured(interstitialCounter, GameConstants.InterstitFreq);
 	}
 
 	public static void InterstitialEventOccured_tournament () {
-		interstitialCounter_tournament++;
-		if (GameConstants.InterstitFreq_Tour > 0 && interstitialCounter_tournament >= GameConstants.InterstitFreq_Tour) {
-			interstitialCounter_tournament = 0;
-			MoPubHelper.ShowInterstitial();
-		}
+		interstitialCounter_tournament = EventOccured(interstitialCounter_tournament, GameConstants.InterstitFreq_Tour);
 	}
 
 	public static void InterstitialEventOccured_superover () {
-		interstitialCounter_superover++;
-		if (GameConstants.InterstitFreq_superover > 0 && interstitialCounter_superover >= GameConstants.InterstitFreq_superover) {
-			interstitialCounter_superover = 0;
-			MoPubHelper.ShowInterstitial();
-		}
+		interstitialCounter_superover = EventOccured(interstitialCounter_superover, GameConstants.InterstitFreq_superover);
 	}
 
 	/// <summary>
@@ -66,10 +66,10 @@ public class AdMaker {
 	}
 
 	public static void InterstitialEventOccured_tournament_caller () {
-		MoPubHelper.RequestInterstitial(InterstitialID(), MoPubHelper.interstitialDidDismiss);
+		InterstitialEventOccured_caller();
 	}
 
 	public static void InterstitialEventOccured_superover_caller () {
-		MoPubHelper.RequestInterstitial(InterstitialID(), MoPubHelper.interstitialDidDismiss);
+		InterstitialEventOccured_caller();
 	}
 }

@@ -65,7 +65,5 @@ namespace MiniJSON
 				default: return null;
 			}
 		}
-
-		public static string Serialize(object obj) => JsonSerializer.Serialize(obj);
 	}
 }

@@ -124,7 +124,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() =>
 			transform.Tree().Where(t => t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.components.OfType<T>()).FirstOrDefault();
 		public Animation animation => go.animation;
-		public void SendMessage(string methodName, object value = null) => go.SendMessage(methodName, value);
 	}
 
 	public class Transform : Component
@@ -138,10 +137,7 @@ namespace UnityEngine
 			get => _parent;
 			set { _parent?.children.Remove(this); _parent = value; value?.children.Add(this); }
 		}
-		public void SetParent(Transform p) => parent = p;
 		public Transform root => _parent == null ? this : _parent.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int i) => children[i];
 		internal IEnumerable<Transform> Tree() => new[] { this }.Concat(children.ToList().SelectMany(c => c.Tree()));
 	}
 
@@ -209,13 +205,10 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Call(methodName));
 
-		public void StopAllCoroutines() => Engine.coroutines.RemoveAll(c => c.owner == this);
-
 		public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, -1);
 		public void InvokeRepeating(string methodName, float time, float repeatRate) =>
 			Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = repeatRate });
 		public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
-		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.owner == this);
 
 		public static void print(object message) => Debug.Log(message);
 	}

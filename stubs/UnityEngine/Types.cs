@@ -136,7 +136,6 @@ namespace UnityEngine
 						switch (kv.Value[0].GetString())
 						{
 							case "i": data[kv.Key] = v.GetInt32(); break;
-							case "f": data[kv.Key] = v.GetSingle(); break;
 							default: data[kv.Key] = v.GetString(); break;
 						}
 					}
@@ -146,18 +145,15 @@ namespace UnityEngine
 
 		public static void Save() =>
 			File.WriteAllText(Path, JsonSerializer.Serialize(Data.ToDictionary(kv => kv.Key,
-				kv => new object[] { kv.Value is int ? "i" : kv.Value is float ? "f" : "s", kv.Value })));
+				kv => new object[] { kv.Value is int ? "i" : "s", kv.Value })));
 
 		/// <summary>Forgets what was read so the file is read again (a new launch).</summary>
 		public static void Reload() => data = null;
 		public static void DeleteAll() => Data.Clear();
-		public static void DeleteKey(string key) => Data.Remove(key);
 		public static bool HasKey(string key) => Data.ContainsKey(key);
 		public static int GetInt(string key, int defaultValue = 0) => Data.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-		public static float GetFloat(string key, float defaultValue = 0) => Data.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
 		public static string GetString(string key, string defaultValue = "") => Data.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
 		public static void SetInt(string key, int value) => Data[key] = value;
-		public static void SetFloat(string key, float value) => Data[key] = value;
 		public static void SetString(string key, string value) => Data[key] = value ?? "";
 	}
 
@@ -188,7 +184,6 @@ namespace UnityEngine
 		public string text { get; } = "";
 		public string error { get; }
 		public bool isDone => true;
-		public byte[] bytes { get; } = new byte[0];
 		public Texture2D texture => new Texture2D { name = url };
 
 		public WWW(string url)
@@ -200,8 +195,7 @@ namespace UnityEngine
 			try
 			{
 				var response = client.GetAsync(url).GetAwaiter().GetResult();
-				bytes = response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
-				text = System.Text.Encoding.UTF8.GetString(bytes);
+				text = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
 				if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
 			}
 			catch (Exception e) { error = e.GetBaseException().Message; }
@@ -232,10 +226,9 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		public readonly List<string> played = new List<string>();
-		public bool isPlaying { get; private set; }
-		public bool Play() { played.Add(""); isPlaying = true; return true; }
-		public bool Play(string clip) { played.Add(clip); isPlaying = true; return true; }
-		public void Stop() => isPlaying = false;
+		public bool Play() { played.Add(""); return true; }
+		public bool Play(string clip) { played.Add(clip); return true; }
+		public void Stop() { }
 	}
 
 	/// <summary>Plays nothing; records what it is told.</summary>
