@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// On the stumps: a wide that reaches them gives its run once, a ball that was not hit is out.
+/// On the stumps: a wide that reaches them gives its run once, a ball that was not hit is out,
+/// but not on a no-ball or a free hit.
 /// </summary>
 public class BallStumpCollision : MonoBehaviour {
 
@@ -17,7 +18,10 @@ public class BallStumpCollision : MonoBehaviour {
 			}
 		} else if (!CollisionScript.isHit) {
 			CollisionScript.isHit = true;
-			MatchManager._inst.Out();
+			if (MatchManager.isFreeHit || MatchManager.isNoBall)
+				StartCoroutine(MatchManager._inst.PlayNotOutPopup());
+			else
+				MatchManager._inst.Out();
 		}
 	}
 }

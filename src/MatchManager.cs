@@ -3555,6 +3555,7 @@ public class MatchManager : MonoBehaviour
     public void Replay()
     {
         FlurryHelper.LogEvent("PS - Replay");
+        GameConstants.isGamePaused = false;
         AdMaker.InterstitialEventOccured_tournament();
         StartCoroutine(Replay_routine());
     }

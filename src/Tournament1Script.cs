@@ -48,6 +48,7 @@ public class Tournament1Script : TournamentScript {
 
 	public override void loadExistingGame () {
 		GameConstants.currentTournament = "Tournament1";
+		GameConstants.isFinal = GameConstants.currentRound == 2;
 		showOpponent(PlayerPrefs.GetString("NextOpponent"));
 	}
 

@@ -57,6 +57,7 @@ public class Tournament2Script : TournamentScript {
 
 	public override void loadExistingGame () {
 		GameConstants.currentTournament = "Tournament2";
+		GameConstants.isFinal = GameConstants.currentRound == 3;
 		_Nextqualifier = GameConstants.currentRound == 1 && GameConstants.matchesPlayed >= 4;
 		showOpponent(PlayerPrefs.GetString("NextOpponent"));
 	}

@@ -47,6 +47,7 @@ public class Tournament3Script : TournamentScript {
 
 	public override void loadExistingGame () {
 		GameConstants.currentTournament = "Tournament3";
+		GameConstants.isFinal = GameConstants.currentRound == 4;
 		showOpponent(PlayerPrefs.GetString("NextOpponent"));
 	}
 }

@@ -124,6 +124,21 @@ public class MatchTests : GameTest
 	}
 
 	[Fact]
+	public void AFreeHitOnTheStumpsIsNotOut()
+	{
+		StartMatch();
+		MatchScript.isBatsmanReady = false;
+		RunUntil(() => MatchScript.isBatsmanReady);
+		Run("tap MatchScript NoBall");
+		RunUntil(() => MatchManager.isFreeHit, 7);
+		int coins = StoreHelper.totalUserCoins;
+		Ball(null, "Stumps Ball");
+		Assert.Equal(0, Manager.wickets);
+		Assert.Equal("Not Out", Label("RunsPopup"));
+		Assert.Equal(coins, StoreHelper.totalUserCoins);
+	}
+
+	[Fact]
 	public void AfterSixLegalBallsTheOverRollsOverWithANewBowler()
 	{
 		StartMatch();

@@ -170,6 +170,21 @@ public class TournamentTests : GameTest
 	}
 
 	[Fact]
+	public void AFinalContinuedAfterTheGameIsStartedAgainIsWonForTheTitle()
+	{
+		NewTournament("Tournament1", 0);
+		for (int m = 0; m < 4; m++) Match(true);
+		Relaunch();
+		Run("wait 1", "tap IntroScript StartGame", "wait 1", "tap MenuScreenScript modeSelectionVisibility Tournament",
+			"tap MenuScreenScript checkIfNewOrContinueGame", "tap MenuScreenScript continueClicked");
+		Assert.True(GameConstants.isFinal);
+		Match(true);
+		Assert.True(AchievementsScript.isTriSeriesWinner);
+		Assert.Equal("None", PlayerPrefs.GetString("Tournament in Progress"));
+		Assert.True(Active("trophiesScreen"));
+	}
+
+	[Fact]
 	public void TheTriSeriesResetStartsItAfresh()
 	{
 		NewTournament("Tournament1", 0);
