@@ -39,6 +39,7 @@ public static class Host
 		{
 			case "tap": Tap(Find(parts[1]), parts[2], parts.Length > 3 ? Arg(string.Join(" ", parts.Skip(3))) : null); Engine.Frame(); break;
 			case "key": Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), parts[1])); Engine.Frame(); Engine.Frame(); break;
+			case "type": (Find(parts[1]).GetComponent<UnityEngine.UI.InputField>() ?? throw new ArgumentException(parts[1] + " has no InputField")).text = string.Join(" ", parts.Skip(2)); Engine.Frame(); break;
 			case "wait": Engine.Run(float.Parse(parts[1], CultureInfo.InvariantCulture)); break;
 			case "touch": Engine.Broadcast(Find(parts[1]), "OnTriggerEnter", new Collider(parts[2])); Engine.Frame(); break;
 			case "load": Engine.LoadScene(parts[1]); Engine.Frame(); break;

@@ -49,6 +49,13 @@ public static class Scenes
 		store.power_shot_price = Array<Text>(5);
 	}
 
+	/// <summary>The trainers' and bookie's popup, on its own object as its buttons call it.</summary>
+	static void Trainer(GameObject parent)
+	{
+		var trainer = Obj("TrainerPopUpScript", parent, true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
+		trainer.popUp = Obj("popUp", trainer.gameObject, false);
+	}
+
 	static void Intro()
 	{
 		// The persistent object: UpdateScript keeps it across loads.
@@ -102,9 +109,9 @@ public static class Scenes
 
 		Label<CoinScript>("CoinLabel", v.modeSelectionScreen);
 		Label<PowerShotScript>("PowerShotLabel", v.modeSelectionScreen);
-		var unlock = Obj("TournamentUnlockScript", v.tournamentSelectionScreen, true, typeof(TournamentUnlockScript), typeof(CurrentTournamentSelected), typeof(TrainerPopUpScript));
+		var unlock = Obj("TournamentUnlockScript", v.tournamentSelectionScreen, true, typeof(TournamentUnlockScript), typeof(CurrentTournamentSelected));
 		unlock.GetComponent<TournamentUnlockScript>().unlockPopup = Obj("unlockPopup", unlock, false);
-		unlock.GetComponent<TrainerPopUpScript>().popUp = Obj("popUp", unlock, false);
+		Trainer(null);
 		Obj("TeamSelection", v.teamSelectionScreen, true, typeof(TeamSelection)).GetComponent<TeamSelection>().Selected_team_green_panel = Array<GameObject>(14);
 		Obj("LeagueTeamSelection", v.leagueTeamSelectionScreen, true, typeof(TeamSelection)).GetComponent<TeamSelection>().Selected_team_green_panel = Array<GameObject>(14);
 		Obj("PlayerSelectionScript", v.playerSelectionScreen, true, typeof(PlayerSelectionScript)).GetComponent<PlayerSelectionScript>().playerNames = Array<Text>(14);
@@ -189,8 +196,7 @@ public static class Scenes
 		sv.trainerScreen = Obj("trainerScreen", store, false);
 		sv.tab2Object = Obj("tab2Object", store, false);
 		sv.tab3Object = Obj("tab3Object", store, false);
-		var trainer = Obj("TrainerPopUpScript", root, true, typeof(TrainerPopUpScript)).GetComponent<TrainerPopUpScript>();
-		trainer.popUp = Obj("popUp", trainer.gameObject, false);
+		Trainer(root);
 		Label<CoinScript>("CoinLabel", root);
 		Label<PowerShotScript>("PowerShotLabel", root);
 	}

@@ -193,6 +193,11 @@ public class CareerScript : MonoBehaviour {
 		}
 	}
 
+	void Awake () {
+		if (!PlayerPrefs.HasKey ("profileHighestScore"))
+			profileHighestScore = 0;
+	}
+
 	/// <summary>
 	/// Shows the career screen with the saved profile and the counters.
 	/// </summary>

@@ -44,6 +44,8 @@ public class IntroScript : MonoBehaviour {
 		GameConstants.isFinalTourneyWon = false;
 		if (GameConstants.soundsEnabled)
 			SoundManager.PlayMainScore ();
+		pressed = !GameConstants.soundsEnabled;
+		Sound_btn.image.sprite = pressed ? sound_off : sound_on;
 		MoPubHelper.HideBanner ();
         
 

@@ -66,6 +66,9 @@ public class PlayerSelectionScript : MonoBehaviour {
 			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_BattingStyle", playerStyles);
 			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_PlayerType",battingStyles);
 			PlayerPrefsX.SetIntArray(PlayerPrefs.GetString ("PlayerTeam")+"_SkillIndex",skillIndex);
+			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_BattingStyleTemp", playerStyles);
+			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_PlayerTypeTemp",battingStyles);
+			PlayerPrefsX.SetIntArray(PlayerPrefs.GetString ("PlayerTeam")+"_SkillIndexTemp",skillIndex);
 
 			// Runs after saving so the images follow the new order.
 			setimageScript.getImages();

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Plays the main score in the menus and the crowd in a match, on one AudioSource, only while
-/// sound is on.
+/// sound is on; the setting saved in soundStatus is read back at the start.
 /// </summary>
 public class SoundManager : MonoBehaviour {
 
@@ -16,6 +16,7 @@ public class SoundManager : MonoBehaviour {
 		if (_inst == null) {
 			_inst = this;
 		}
+		GameConstants.soundsEnabled = GameConstants.soundStatus == 1;
 	}
 
 	public static void PlayMainScore () {

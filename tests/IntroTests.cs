@@ -42,10 +42,14 @@ public class IntroTests : GameTest
 		Run("wait 1");
 		StoreHelper.totalPowerShots = 7;
 		PlayerPrefs.SetInt("Tournament4 Unlocked", 2);
+		Run("tap IntroScript Sound_Play_Stop");
 		Relaunch();
 		Run("wait 1");
 		Assert.Equal(7, StoreHelper.totalPowerShots);
 		Assert.Equal(2, PlayerPrefs.GetInt("Tournament4 Unlocked"));
+		Assert.False(GameConstants.soundsEnabled);
+		Assert.False(Get<SoundManager>("GameManager").audioSource.isPlaying);
+		Assert.Same(Get<IntroScript>("IntroScript").sound_off, Get<IntroScript>("IntroScript").Sound_btn.image.sprite);
 		Run("tap IntroScript ExitYes");
 		Assert.True(Engine.QuitRequested);
 	}

@@ -63,6 +63,7 @@ public class MatchTests : GameTest
 		Assert.Equal(coins + 250 + 30 * sixes, StoreHelper.totalUserCoins);
 		Assert.Equal(1, CareerScript.profileMatchesWon);
 		Assert.Equal(sixes, CareerScript.profileSixesHit);
+		Assert.True(CareerScript.profileHighestScore >= target - 6);
 		Assert.True(5 + 6 * sixes >= target);
 	}
 

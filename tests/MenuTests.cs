@@ -55,11 +55,10 @@ public class MenuTests : GameTest
 		Assert.Equal("abc", Get<UnityEngine.UI.Text>("playerNameText").text);
 
 		Run("tap MenuScreenScript modeSelectionVisibility Profile");
-		Get<UnityEngine.UI.InputField>("inputText").text = "";
-		Run("wait 0.1");
+		Run("type inputText");
 		Assert.False(Active("profileContinueBtn"));
-		Get<UnityEngine.UI.InputField>("inputText").text = "Sam";
-		Run("wait 0.1");
+		Run("type inputText Sam Lee");
+		Assert.Equal("Sam Lee", Get<UnityEngine.UI.InputField>("inputText").text);
 		Assert.True(Active("profileContinueBtn"));
 	}
 
@@ -110,6 +109,21 @@ public class MenuTests : GameTest
 		Run("tap MenuScreenScript activateBookie", "tap MenuScreenScript activateBookie");
 		Assert.Equal(1500, StoreHelper.totalUserCoins);
 		Assert.Equal(70, ScoreGeneratorScript.opponentScore);
+	}
+
+	[Fact]
+	public void TheMenusBookiePopupTakes500CoinsOrOpensTheCoinShop()
+	{
+		ToMenu();
+		StoreHelper.totalUserCoins = 800;
+		Run("tap TrainerPopUpScript showPopUp BookieMain");
+		Assert.Equal("Are you sure you want to activate Bookie?", Get<UnityEngine.UI.Text>("displayText").text);
+		Run("tap TrainerPopUpScript YesBtnHandler");
+		Assert.Equal(300, StoreHelper.totalUserCoins);
+		Assert.True(GameConstants.isBookieOn);
+		GameConstants.isBookieOn = false;
+		Run("tap TrainerPopUpScript showPopUp BookieMain", "wait 0.1");
+		Assert.True(Active("coinScreen"));
 	}
 
 	[Fact]

@@ -74,16 +74,23 @@ public class TournamentTests : GameTest
 		Assert.True(Active("playerSelectionScreen"));
 		Assert.Equal("Australia", Get<UnityEngine.UI.Text>("PlayerTeamLabel").text);
 		var names = PlayerPrefsX.GetStringArray("Australia_PlayersTemp");
+		var types = PlayerPrefsX.GetStringArray("Australia_PlayerTypeTemp");
+		var skills = PlayerPrefsX.GetIntArray("Australia_SkillIndexTemp");
 		var labels = Get<PlayerSelectionScript>("PlayerSelectionScript").playerNames;
 		Assert.Equal(names[0].ToUpper(), labels[0].text);
 		Run("tap PlayerSelectionScript currentPlayerSelectedFunction 1");
 		Assert.Equal(Color.yellow, labels[0].color);
-		Run("tap PlayerSelectionScript currentPlayerSelectedFunction 3");
+		Run("tap PlayerSelectionScript currentPlayerSelectedFunction 14");
 		var swapped = PlayerPrefsX.GetStringArray("Australia_PlayersTemp");
-		Assert.Equal(names[2], swapped[0]);
-		Assert.Equal(names[0], swapped[2]);
-		Assert.Equal(names[2].ToUpper(), labels[0].text);
+		Assert.Equal(names[13], swapped[0]);
+		Assert.Equal(names[0], swapped[13]);
+		Assert.Equal(names[13].ToUpper(), labels[0].text);
 		Assert.Equal(Color.white, labels[0].color);
+
+		Run("tap MenuScreenScript modeSelectionVisibility TeamSelection", "tap TournamentScript continueClicked");
+		Assert.Equal(names[13].ToUpper(), labels[0].text);
+		Assert.Equal(types[13], PlayerPrefsX.GetStringArray("Australia_PlayerType")[0]);
+		Assert.Equal(skills[13], PlayerPrefsX.GetIntArray("Australia_SkillIndex")[0]);
 	}
 
 	[Fact]
