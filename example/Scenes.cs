@@ -147,7 +147,10 @@ public static class Scenes
 		var result = Obj("Challenge_win_lose_screen", v.challengeScreen, true, typeof(Challenge_win_lose_screen)).GetComponent<Challenge_win_lose_screen>();
 		result.new_challenge_win_lose_screen = Obj("new_challenge_win_lose_screen", result.gameObject, false);
 		back.ChallengeOverScreen = result.new_challenge_win_lose_screen;
-		Obj("SuperScorer_team_selection", v.superScorerScreen, true, typeof(SuperScorer_team_selection));
+		var setup = Obj("SuperScorer_team_selection", v.superScorerScreen, true, typeof(SuperScorer_team_selection)).GetComponent<SuperScorer_team_selection>();
+		setup.country_panel = Obj("country_panel", setup.gameObject);
+		setup.overs_panel = Obj("overs_panel", setup.gameObject);
+		setup.batting_panel = Obj("batting_panel", setup.gameObject);
 		Obj("NetPracticeBowlerSelection", v.bowlerSelectionScreen, true, typeof(NetPracticeBowlerSelection));
 		Obj("TrophyScript", v.trophiesScreen, true, typeof(TrophyScript));
 

@@ -27,7 +27,7 @@ public class MenuVisibilityScript : MonoBehaviour {
 	public GameObject loadingScreen;
 	public GameObject premierLoseText;
 	public GameObject feedbackBtn;
-	public UnityEngine.UI.Text superScorerPointsText;
+	public UnityEngine.UI.Text superScorerScoreText;
 
 	public CareerScript careerscript;
 	public TrophyScript trophyscript;
@@ -45,6 +45,8 @@ public class MenuVisibilityScript : MonoBehaviour {
 		if (New_Challenge_manager.Challenge_won || New_Challenge_manager.Challenge_lost) {
 			modeSelectionVisibility("ImpresSelector");
 			Challenge_win_lose_screen._inst._StartUP();
+			// A result is shown once, on the return from its challenge.
+			New_Challenge_manager.Challenge_won = New_Challenge_manager.Challenge_lost = false;
 		} else if (!string.IsNullOrEmpty(NetPracticeBowlerSelection.NetPauseBtnPressed)) {
 			string pressed = NetPracticeBowlerSelection.NetPauseBtnPressed;
 			NetPracticeBowlerSelection.NetPauseBtnPressed = null;
@@ -60,7 +62,7 @@ public class MenuVisibilityScript : MonoBehaviour {
 			modeSelectionVisibility("ImpresSelector");
 		} else if (GameConstants.isNetPractice && GameConstants.currentScreen == ScreensEnum.LoseScreen) {
 			hideAllScreens();
-			superScorerPointsText.text = MatchManager.netPracticeScore.ToString();
+			superScorerScoreText.text = MatchManager.netPracticeScore.ToString();
 			superScorerEndScreen.SetActive(true);
 			AdMaker.InterstitialEventOccured_superover();
 		} else if (GameConstants.currentScreen == ScreensEnum.WinScreen) {

@@ -19,6 +19,15 @@ public class SuperScorer_team_selection : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Each time the setup opens it starts at the country.
+	/// </summary>
+	void OnEnable () {
+		country_panel.SetActive(true);
+		overs_panel.SetActive(false);
+		batting_panel.SetActive(false);
+	}
+
 	public void Select_country (int number) {
 		country_number = number;
 		country_panel.SetActive(false);

@@ -352,6 +352,10 @@ public class TournamentScript : MonoBehaviour {
 	/// </summary>
 	protected void winTournament(int tournament, int next){
 		PlayerPrefs.SetInt("Tournament" + tournament + " Unlocked", 2);
+		// Tournament Champion: all four titles held.
+		if(PlayerPrefs.GetInt("Tournament1 Unlocked") == 2 && PlayerPrefs.GetInt("Tournament2 Unlocked") == 2 && PlayerPrefs.GetInt("Tournament3 Unlocked") == 2 && PlayerPrefs.GetInt("Tournament4 Unlocked") == 2){
+			AchievementsScript.isTournamentChampion = true;
+		}
 		if(PlayerPrefs.GetInt("Tournament" + next + " Unlocked") == -1){
 			PlayerPrefs.SetInt("Tournament" + next + " Unlocked", 1);
 		}

@@ -261,7 +261,7 @@ public class TransitionEffect : MonoBehaviour {
 		}
 
 		// Needs at least 10 wins in every level, e.g. all five saved arrays holding ten 1s.
-		if(no_of_won_challenges_level_1 >= 10 && no_of_won_challenges_level_2 >= 10 && no_of_won_challenges_level_3 >= 10 && no_of_won_challenges_level_4 >= 10 && no_of_won_challenges_level_5 >= 10 && (AchievementsScript.isChampionofChampions != true))
+		if(no_of_won_challenges_level_1 >= 10 && no_of_won_challenges_level_2 >= 10 && no_of_won_challenges_level_3 >= 10 && no_of_won_challenges_level_4 >= 10 && no_of_won_challenges_level_5 >= 10 && (AchievementsScript.isChampionOfChallenges != true))
 		{
 			AchievementsScript.isChampionOfChallenges = true;
 			EndScreenScript._inst.LogAchivements();

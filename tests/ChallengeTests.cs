@@ -61,7 +61,6 @@ public class ChallengeTests : GameTest
 		ToBrowser();
 		Run("tap Challange_level_1 Challenge_2", "tap TransitionEffect StartChallenge", "wait 0.1");
 		Play("Stumps Ball");
-		Assert.True(New_Challenge_manager.Challenge_lost);
 		Assert.Equal("CHALLENGE LOST", Label("Win_lose_text"));
 		Assert.Equal(0, PlayerPrefsX.GetIntArray("level_1_challenge_win").FirstOrDefault());
 		Assert.True(Logged("Level 1 - Challenge 2 - Match Lose [PowerShots Used, 0, All Out"));
@@ -128,8 +127,9 @@ public class ChallengeTests : GameTest
 	}
 
 	[Fact]
-	public void TheTenthWinOfALevelEarnsItsAchievement()
+	public void TheTenthWinOfALevelEarnsItsAchievementAndItsResultIsShownOnce()
 	{
+		PlayerPrefs.SetInt("First Time Play", 1);
 		PlayerPrefsX.SetIntArray("level_5_challenge_win", new[] { 1, 0, 1, 1, 1, 1, 1, 1, 1, 1 });
 		ToBrowser();
 		Run("tap Challange_level_5 Challenge_2", "tap TransitionEffect StartChallenge", "wait 0.1");
@@ -138,14 +138,20 @@ public class ChallengeTests : GameTest
 		Assert.True(AchievementsScript.isLegendary);
 		Assert.True(New_Challenge_manager.AchievedAchievements[4]);
 		Assert.Contains("progress ACHIEVEMENT_ID_LEGENDARY 100", Social.reports);
+
+		Run("key Escape", "tap TransitionEffect BackToMenuSeletion", "wait 0.5");
+		Assert.True(Active("modeSelectionScreen"));
 	}
 
 	[Fact]
-	public void AllFiveLevelsWonReportTheChampionOfChallenges()
+	public void AllFiveLevelsWonReportTheChampionOfChallengesOnce()
 	{
+		AchievementsScript.isChampionofChampions = true;
 		for (int n = 1; n <= 5; n++) PlayerPrefsX.SetIntArray("level_" + n + "_challenge_win", Enumerable.Repeat(1, 10).ToArray());
 		ToBrowser();
 		Assert.True(AchievementsScript.isChampionOfChallenges);
 		Assert.Contains("progress ACHIEVEMENT_ID_CHAMPION_OF_CHALLENGES 100", Social.reports);
+		Run("tap MenuScreenScript modeSelectionVisibility ImpresSelector");
+		Assert.Single(Social.reports, r => r.Contains("CHAMPION_OF_CHALLENGES"));
 	}
 }

@@ -62,6 +62,19 @@ public class SuperScorerTests : GameTest
 	}
 
 	[Fact]
+	public void TheSetupOpensAtTheCountryEachTime()
+	{
+		ToMenu();
+		for (int open = 0; open < 2; open++)
+		{
+			Run("tap MenuScreenScript modeSelectionVisibility SuperScorer");
+			Assert.True(Active("country_panel") && !Active("overs_panel") && !Active("batting_panel"));
+			Run("tap SuperScorer_team_selection Select_country 0", "tap SuperScorer_team_selection Select_overs 3",
+				"tap SuperScorer_team_selection Select_batting_style true", "tap MenuScreenScript loadMenuScreen");
+		}
+	}
+
+	[Fact]
 	public void TheBoardsGivePointsAndAreDealtAgainEachOver()
 	{
 		StartInnings(5);

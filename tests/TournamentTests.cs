@@ -58,6 +58,7 @@ public class TournamentTests : GameTest
 		Assert.Contains("progress ACHIEVEMENT_ID_TRI_SERIES_WINNER 100", Social.reports);
 		Assert.Equal(2, PlayerPrefs.GetInt("Tournament1 Unlocked"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Tournament4 Unlocked"));
+		Assert.False(AchievementsScript.isTournamentChampion);
 		Assert.Equal("None", PlayerPrefs.GetString("Tournament in Progress"));
 		Assert.True(Active("trophiesScreen"));
 		Assert.True(Get<TrophyScript>("TrophyScript").trophies[3].activeSelf);
@@ -112,6 +113,8 @@ public class TournamentTests : GameTest
 	[Fact]
 	public void ThePowerCupFromANewGameToTheTitle()
 	{
+		PlayerPrefs.SetInt("First Time Play", 1);
+		foreach (int held in new[] { 1, 3, 4 }) PlayerPrefs.SetInt("Tournament" + held + " Unlocked", 2);
 		NewTournament("Tournament2", 2);
 		for (int m = 0; m < 7; m++)
 		{
@@ -125,7 +128,8 @@ public class TournamentTests : GameTest
 		Match(true);
 		Assert.True(AchievementsScript.isPowerCupChampion);
 		Assert.Equal(2, PlayerPrefs.GetInt("Tournament2 Unlocked"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Tournament1 Unlocked"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Tournament1 Unlocked"));
+		Assert.Contains("progress ACHIEVEMENT_ID_TOURNAMENT_CHAMPION 100", Social.reports);
 		Assert.Equal("None", PlayerPrefs.GetString("Tournament in Progress"));
 	}
 
