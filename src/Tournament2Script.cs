@@ -24,7 +24,6 @@ public class Tournament2Script : TournamentScript {
 
 	public override void nextOpponent () {
 		if (!GameConstants.isWin && GameConstants.currentRound == 2) {
-			MatchManager.Power_cup_semi_lost = false;
 			knockedOut();
 			return;
 		}

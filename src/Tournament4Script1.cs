@@ -20,10 +20,8 @@ public class Tournament4Script1 : TournamentScript {
 		PlayerPrefs.SetString("PlayerTeam", leagueTeams[teamNo]);
 		PlayerPrefs.SetInt("ourteam", teamNo);
 		GameConstants.MyTeamID = teamNo;
-		playerNo = teamNo;
 		_inst.playerNo = teamNo;
 		removeEntry1(leagueTeams, leagueTeams[teamNo]);
-		_inst.opponentFlagImage.sprite = setTeamFlag(leagueTeams[teamNo]);
 		isPlayerTeamSelected = true;
 	}
 
@@ -62,8 +60,7 @@ public class Tournament4Script1 : TournamentScript {
 
 	public override void loadExistingGame () {
 		GameConstants.currentTournament = "Tournament4";
-		playerNo = PlayerPrefs.GetInt("ourteam");
-		_inst.playerNo = playerNo;
+		_inst.playerNo = PlayerPrefs.GetInt("ourteam");
 		MenuVisibilityScript._inst.preMatchScreenVisiblity();
 	}
 }

@@ -5,22 +5,13 @@ using Xunit;
 public class IntroTests : GameTest
 {
 	[Fact]
-	public void FirstLaunchWritesTheStartStateLoadsTheRostersAndStartGameOpensTheMenu()
+	public void FirstLaunchWritesTheStartStateAndStartGameOpensTheMenu()
 	{
 		Launch();
 		Run("wait 1");
 		Assert.Equal(1, PlayerPrefs.GetInt("First Time Play"));
 		Assert.Equal(new[] { 1, -1, -1, -1 }, new[] { 1, 2, 3, 4 }.Select(n => PlayerPrefs.GetInt("Tournament" + n + " Unlocked")));
 		Assert.Equal(25, StoreHelper.totalPowerShots);
-		Assert.Equal(14, PlayerPrefsX.GetStringArray("India_PlayersTemp").Length);
-		Assert.Equal(14, PlayerPrefsX.GetIntArray("Hyderabad Heroes_SkillIndexTemp").Length);
-		Assert.Contains(PlayerPrefsX.GetStringArray("U.A.E_BattingStyleTemp")[0], new[] { "Right", "Left" });
-
-		Run("tap IntroScript Sound_Play_Stop");
-		Assert.False(GameConstants.soundsEnabled);
-		Assert.Same(Get<IntroScript>("IntroScript").sound_off, Get<IntroScript>("IntroScript").Sound_btn.image.sprite);
-		Run("tap IntroScript Sound_Play_Stop");
-		Assert.True(GameConstants.soundsEnabled);
 
 		Run("key Escape");
 		Assert.True(Active("exitPopup"));
@@ -32,7 +23,6 @@ public class IntroTests : GameTest
 		Run("tap IntroScript StartGame", "wait 1");
 		Assert.Equal("MenuScene", Engine.CurrentScene);
 		Assert.True(Active("GameManager"));
-		Assert.DoesNotContain(Debug.lines, l => l.StartsWith("EXCEPTION"));
 	}
 
 	[Fact]

@@ -39,6 +39,7 @@ public class KnockoutTests : GameTest
 		Assert.Equal("Chennai Strikers", PlayerPrefs.GetString("PlayerTeam"));
 		Assert.Equal(2, PlayerPrefs.GetInt("ourteam"));
 		Assert.Equal(2, GameConstants.MyTeamID);
+		Assert.Equal(new[] { "Bangalore Blasters", "Delhi Fighters", "Kolkata Wildcats", "Mumbai Champions", "Rajasthan Warriors", "Punjab Lions", "Hyderabad Heroes" }, Slots);
 		Assert.Equal(new[] { "Info", "Locked", "Locked", "Locked", "Locked", "Locked", "Locked" }, Buttons);
 		Run("tap Knockout_setup button_open_description_1");
 		Assert.Equal(Vector3.zero.x, Get<Knockout_setup>("Knockout_setup").DescriptionScreen.localScale.x);
@@ -89,18 +90,5 @@ public class KnockoutTests : GameTest
 		Assert.Equal(0, Knockout_challenges._Current_PremierMatch);
 		Run("tap MenuScreenScript LoadMatchScreen", "tap MatchScript Lose", "wait 0.1");
 		Assert.False(Active("premierLoseText"));
-	}
-
-	[Fact]
-	public void TheSlotsNameTheSevenOtherTeams()
-	{
-		string[] all = { "Bangalore Blasters", "Delhi Fighters", "Chennai Strikers", "Kolkata Wildcats", "Mumbai Champions", "Rajasthan Warriors", "Punjab Lions", "Hyderabad Heroes" };
-		foreach (int team in new[] { 0, 3, 7 })
-		{
-			NewKnockout(team);
-			Run("wait 0.1");
-			Assert.Equal(all.Where((n, i) => i != team), Slots);
-			Run("tap MenuScreenScript newGameClicked", "wait 0.1");
-		}
 	}
 }

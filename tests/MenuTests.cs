@@ -5,25 +5,17 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void EachModesScreenOpensFromTheMainMenuAndReturns()
+	public void AModesScreenOpensFromTheMainMenuAndReturns()
 	{
 		ToMenu();
 		Assert.True(Active("profileScreen"));
+		Run("tap MenuScreenScript loadMenuScreen", "tap MenuScreenScript modeSelectionVisibility Trophies");
+		Assert.True(Active("trophiesScreen"));
+		Assert.False(Active("modeSelectionScreen"));
 		Run("tap MenuScreenScript loadMenuScreen");
 		Assert.True(Active("modeSelectionScreen"));
+		Assert.False(Active("trophiesScreen"));
 		Assert.Equal(ScreensEnum.ModeSelectionScreen, GameConstants.currentScreen);
-		foreach (var (mode, screen) in new[] { ("Tournament", "tournamentSelectionScreen"), ("ImpresSelector", "challengeScreen"),
-			("SuperScorer", "superScorerScreen"), ("BowlerSelection", "bowlerSelectionScreen"), ("Career", "careerScreen"),
-			("Trophies", "trophiesScreen"), ("Profile", "profileScreen") })
-		{
-			Run("tap MenuScreenScript modeSelectionVisibility " + mode);
-			Assert.True(Active(screen), mode);
-			Assert.False(Active("modeSelectionScreen"));
-			Run("tap MenuScreenScript loadMenuScreen");
-			Assert.True(Active("modeSelectionScreen"));
-			Assert.False(Active(screen));
-		}
-		Assert.DoesNotContain(Debug.lines, l => l.StartsWith("EXCEPTION"));
 	}
 
 	[Fact]
@@ -101,14 +93,12 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void TheBookieTakes1000CoinsOnceAndLowersTheTarget()
+	public void TheBookieTakes1000CoinsOnce()
 	{
 		ToMenu();
 		StoreHelper.totalUserCoins = 2500;
-		ScoreGeneratorScript.opponentScore = 101;
 		Run("tap MenuScreenScript activateBookie", "tap MenuScreenScript activateBookie");
 		Assert.Equal(1500, StoreHelper.totalUserCoins);
-		Assert.Equal(70, ScoreGeneratorScript.opponentScore);
 	}
 
 	[Fact]

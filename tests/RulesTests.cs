@@ -3,7 +3,7 @@ using Xunit;
 
 public class RulesTests : GameTest
 {
-	static void Limits(string tournament, int upper0)
+	static void Limits(string tournament)
 	{
 		PlayerPrefs.SetString("Tournament in Progress", tournament);
 		PlayerPrefsX.SetIntArray("Tournament_upperlimit", new[] { 60, 90, 55, 75, 95, 60, 80, 100, 120 });
@@ -13,7 +13,7 @@ public class RulesTests : GameTest
 	[Fact]
 	public void TargetStaysWithinTheRoundsLimitsAndRisesWithMatchesPlayed()
 	{
-		Limits("Tournament1", 60);
+		Limits("Tournament1");
 		GameConstants.currentRound = 1;
 		GameConstants.matchesPlayed = 2;
 		for (int i = 0; i < 50; i++)
@@ -33,7 +33,7 @@ public class RulesTests : GameTest
 	[Fact]
 	public void ALostMatchIsReplayedAtTheStoredTargetLessSevenALossWithAFloorOf30()
 	{
-		Limits("Tournament2", 55);
+		Limits("Tournament2");
 		GameConstants.currentRound = 1;
 		GameConstants.storedOpponentScore = 120;
 		GameConstants.loseCount = 2;

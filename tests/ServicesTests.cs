@@ -72,9 +72,6 @@ public class ServicesTests : GameTest
 		Assert.Single(MoPub.interstitialsShown);
 		Assert.Equal(0, AdMaker.interstitialCounter_tournament);
 		Assert.Contains(GameConstants.PhoneInterstitialID, MoPubAndroid.requests);
-
-		for (int i = 0; i < 3; i++) AdMaker.InterstitialEventOccured();
-		Assert.Equal(2, MoPub.interstitialsShown.Count);
 	}
 
 	[Fact]

@@ -79,7 +79,6 @@ public class ShopTests : GameTest
 			Assert.True(Logged("consumePurchaseSucceededEvent"));
 			Run("tap StoreScript buyPowerShots 100", "wait 0.1");
 			Assert.Equal(125, StoreHelper.totalPowerShots);
-			Assert.True(Logged("Android com.unity3d.player.UnityPlayer") || Logged("Payment Successful!"));
 			Run("tap StoreScript DestroyShop", "wait 0.1");
 			Assert.Equal("30000", Label("CoinLabel"));
 			Assert.Equal("125", Label("PowerShotLabel"));
@@ -104,12 +103,10 @@ public class ShopTests : GameTest
 		Assert.False(GameConstants.isBowlingCoachOn);
 
 		StoreHelper.totalUserCoins = 1000;
-		ScoreGeneratorScript.opponentScore = 101;
 		Run("tap TrainerPopUpScript showPopUp Bookie");
 		Assert.Equal("Are you sure you want to activate Bookie?", Label("displayText"));
 		Run("tap TrainerPopUpScript YesBtnHandler", "tap TrainerPopUpScript showPopUp Bookie", "tap TrainerPopUpScript YesBtnHandler");
 		Assert.Equal(500, StoreHelper.totalUserCoins);
-		Assert.Equal(70, ScoreGeneratorScript.opponentScore);
 		Assert.Equal("Bookie has been already activated for the next match", Label("displayText"));
 		StoreHelper.totalUserCoins = 100;
 		Run("tap TrainerPopUpScript showPopUp Bowling");

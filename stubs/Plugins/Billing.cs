@@ -11,7 +11,6 @@ namespace Prime31
 	public class GooglePurchase
 	{
 		public string productId;
-		public string orderId;
 		public override string ToString() => "<GooglePurchase> " + productId;
 	}
 
@@ -19,9 +18,7 @@ namespace Prime31
 	{
 		public string productId;
 		public string price;
-		public string title;
 		public string description;
-		public override string ToString() => "<GoogleSkuInfo> " + productId + " " + price;
 	}
 
 	public static class GoogleIABManager

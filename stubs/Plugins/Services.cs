@@ -7,11 +7,9 @@ using UnityEngine;
 
 public static class FlurryHelper
 {
-	public static readonly List<string> events = new List<string>();
 	public static void StartSession(string apiKey) => Debug.Log("Flurry session " + apiKey);
 	public static void LogEvent(string eventName, params string[] parameters)
 	{
-		events.Add(eventName);
 		Debug.Log("Flurry " + eventName + (parameters.Length > 0 ? " [" + string.Join(", ", parameters) + "]" : ""));
 	}
 }
@@ -24,12 +22,11 @@ public static class UnityAdsHelper
 	public static void _handleFinished() => adIsCompleted = true;
 }
 
-public enum MoPubAdPosition { TopLeft, TopCenter, TopRight, Centered, BottomLeft, BottomCenter, BottomRight }
+public enum MoPubAdPosition { TopCenter }
 
 public static class MoPubManager
 {
 	public static event Action onInterstitialLoadedEvent;
-	internal static void Loaded() => onInterstitialLoadedEvent?.Invoke();
 }
 
 public static class MoPubAndroid
@@ -81,16 +78,16 @@ namespace Prime31
 
 	public static class EtceteraAndroid
 	{
-		public static readonly List<string> notifications = new List<string>();
+		public static readonly List<int> notifications = new List<int>();
 		static int lastId;
 		public static void showAlert(string title, string message, string positiveButton) => Debug.Log("Alert: " + title + ": " + message);
 		public static void showToast(string text, bool useShortDuration) => Debug.Log("Toast: " + text);
 		public static int scheduleNotification(long secondsFromNow, string title, string subtitle, string tickerText, string extraData, string smallIcon, string largeIcon, int requestCode)
 		{
-			notifications.Add(subtitle);
 			Debug.Log("Notification in " + secondsFromNow + "s: " + subtitle);
-			return ++lastId;
+			notifications.Add(++lastId);
+			return lastId;
 		}
-		public static void cancelNotification(int notificationId) => notifications.Remove(notificationId.ToString());
+		public static void cancelNotification(int notificationId) => notifications.Remove(notificationId);
 	}
 }

@@ -67,7 +67,7 @@ namespace UnityEngine
 		public bool isDone { get; internal set; }
 	}
 
-	public enum KeyCode { None, Escape, Space, Return }
+	public enum KeyCode { Escape }
 
 	public static class Input
 	{
