@@ -219,6 +219,8 @@ public class MatchManager : MonoBehaviour
         BowlerScript.currentOver = 0;
         MatchScript._inst.ispowerShotActive = false;
         MatchScript.isPowerShot = false;
+        // A match starts unpaused, whichever screen the last one was left from.
+        GameConstants.isGamePaused = false;
         // The power shot balance at kick-off is kept. Every "PowerShots Used" analytics value is
         // this number minus the balance at the end.
         powerShotwhenGameStarts = StoreHelper.totalPowerShots;
@@ -611,8 +613,7 @@ public class MatchManager : MonoBehaviour
                                 over = PlayerPrefsX.GetIntArray("challenge_level_3_over")[1];
                                 wickets = PlayerPrefsX.GetIntArray("challenge_level_3_wicket")[1];
                                 opponentScore = PlayerPrefsX.GetIntArray("challenge_level_3_oppscore")[1];
-                                // In this case the player team label is not set, so whatever text
-                                // it already held stays on screen.
+                                playerTeamText.text = "IND";
                                 opponentTeamText.text = "SL";
                                 GameConstants.MyCountryID = 0;
                                 GameConstants.OppCountryID = 5;
@@ -971,7 +972,8 @@ public class MatchManager : MonoBehaviour
             GameConstants.gameplaysBeforePrizeSignin++;
 
             // The two openers are table rows 0 and 1. They start with NOT OUT and zero runs and
-            // balls.
+            // balls, under the team's names.
+            setPlayers();
             scoreStatusText[currentBatsman1].text = "NOT OUT";
             scoreStatusText[currentBatsman2].text = "NOT OUT";
             scoreRunsText[currentBatsman1].text = "" + 0;
@@ -987,9 +989,9 @@ public class MatchManager : MonoBehaviour
             playerScoreboardScoreText.text = "" + score;
             playerWicketsText.text = "" + wickets;
 
-            // Required rate is the target spread over 60 balls, scaled to six balls: 120 / 60 * 6
-            // = 12.
-            reqdRateFloat = (float)opponentScore / 60 * 6;
+            // Required rate is the runs still needed over the balls left of the ten overs, scaled
+            // to six balls: 120 needed from over 0 is 120 / 60 * 6 = 12.
+            reqdRateFloat = (float)(opponentScore - score) / (60 - (over * 6 + BowlerScript.currentBall)) * 6;
             if (reqdRateFloat < 0)
             {
                 reqdRateFloat = 0;
@@ -2027,12 +2029,11 @@ public class MatchManager : MonoBehaviour
                     batsmanScoreText.text = "Current R.R : " + tempInfi.ToString("F2");
                 }
             }
-            // The required rate uses a fixed 60 balls, not the balls left. Needing 30 always shows
-            // 3, whatever the over.
+            // The required rate is the runs still needed over the balls left of the ten overs.
             reqScore = opponentScore - score;
 
             // A negative requirement, after the target is passed, shows as 0.
-            reqdRateFloat = (float)reqScore / 60 * 6;
+            reqdRateFloat = (float)reqScore / (60 - (over * 6 + BowlerScript.currentBall)) * 6;
             if (reqdRateFloat < 0)
             {
                 reqdRateFloat = 0;
@@ -2644,7 +2645,7 @@ public class MatchManager : MonoBehaviour
     /// </summary>
     public void Lose()
     {
-        if (PlayerPrefs.GetString("Tournament in Progress") == "Tournament1" || PlayerPrefs.GetString("Tournament in Progress") == "Tournament2" || PlayerPrefs.GetString("Tournament in Progress") == "Tournament3")
+        if (!GameConstants.isNetPractice && (PlayerPrefs.GetString("Tournament in Progress") == "Tournament1" || PlayerPrefs.GetString("Tournament in Progress") == "Tournament2" || PlayerPrefs.GetString("Tournament in Progress") == "Tournament3"))
         {
             // HighestScore
             if (PlayerPrefs.HasKey("profileHighestScore"))
@@ -2660,7 +2661,7 @@ public class MatchManager : MonoBehaviour
                     });
                 }
             }
-            // A loss in an ordinary tournament breaks the win streak.
+            // A loss in an ordinary tournament's match breaks the win streak.
             CareerScript.WinStreak = 0;
         }
 

@@ -659,7 +659,7 @@ public class MatchScript : MonoBehaviour {
 
 	public void PowerShot() {
 		if (ispowerShotActive == true) {
-			if(StoreHelper.totalPowerShots>0) {
+			if(StoreHelper.totalPowerShots>0 || isPowerShot) {
 				if (isPowerShot == false) {
 					Debug.Log ("POWER SHOT ACTIVE");
 					// A shot is taken from the stock when the power shot is armed, and returned if
@@ -683,7 +683,7 @@ public class MatchScript : MonoBehaviour {
 				}
 			}
 			else {
-				// With no power shots left, the game is frozen and the store is opened.
+				// With no power shots left and none armed, the game is frozen and the store is opened.
 				Time.timeScale=0;
 				GameConstants.isGamePaused = true;
 				MatchManager._inst.PauseGame();

@@ -68,8 +68,11 @@ public class ChallengeTests : GameTest
 		Assert.Equal("InGameScene", Engine.CurrentScene);
 		Assert.Equal(2, TransitionEffect.current_challenge_numb);
 		Assert.Equal(1f, Time.timeScale);
-		Run("tap MatchScript Challenge", "wait 0.1");
+		Run("tap MatchScript PauseGame", "tap MatchScript Challenge", "wait 0.1");
 		Assert.True(Active("challengeScreen"));
+		Run("tap Challange_level_1 Challenge_1", "tap TransitionEffect StartChallenge", "wait 0.1", "key Escape");
+		Assert.True(Active("pauseScreenNetPractice"));
+		Assert.Equal(0f, Time.timeScale);
 	}
 
 	[Fact]

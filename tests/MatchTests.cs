@@ -102,6 +102,7 @@ public class MatchTests : GameTest
 		Assert.Equal("OUT", Label("scoreStatusText_0"));
 		Assert.Equal("NOT OUT", Label("scoreStatusText_2"));
 		Assert.Equal(70, StoreHelper.totalUserCoins);
+		Assert.Equal(PlayerPrefsX.GetStringArray("India_PlayersTemp")[10], Label("scorePlayerNameText_10"));
 	}
 
 	[Fact]
@@ -143,12 +144,17 @@ public class MatchTests : GameTest
 	public void AfterSixLegalBallsTheOverRollsOverWithANewBowler()
 	{
 		StartMatch();
+		int target = Manager.opponentScore;
+		Assert.Equal("" + (float)target / 60 * 6, Label("reqdRate"));
 		RunUntil(() => Manager.over == 1, 60);
 		Assert.Equal("1.0", Label("currentOver"));
+		Assert.Equal("" + (float)target / 54 * 6, Label("reqdRate"));
 		Assert.StartsWith("New Over : ", Label("BowlerName"));
 		Assert.Equal(1, BowlerScript.currentOver);
 		Assert.Equal(0, BowlerScript.currentBall);
 		Ball("HitStraightShot", "Ball Two");
+		RunUntil(() => Label("currentOver") == "1.1");
+		Assert.Equal("" + (float)(target - 2) / 53 * 6, Label("reqdRate"));
 		Assert.True(Logged("MATCHMANAGER SHOW CORRECT"));
 	}
 
@@ -168,8 +174,13 @@ public class MatchTests : GameTest
 		Assert.Equal(24, StoreHelper.totalPowerShots);
 		Assert.False(MatchScript.isPowerShot);
 
-		StoreHelper.totalPowerShots = 0;
+		StoreHelper.totalPowerShots = 1;
 		Get<MatchScript>("MatchScript").ispowerShotActive = true;
+		Run("tap MatchScript PowerShot", "tap MatchScript PowerShot", "wait 0.1");
+		Assert.Equal(1, StoreHelper.totalPowerShots);
+		Assert.False(MatchScript.isPowerShot);
+		Assert.False(Active("ShopScreen"));
+		StoreHelper.totalPowerShots = 0;
 		Run("tap MatchScript PowerShot", "wait 0.1");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Active("matchPauseScreen"));

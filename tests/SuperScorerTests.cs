@@ -40,6 +40,9 @@ public class SuperScorerTests : GameTest
 	[Fact]
 	public void AnInningsEndsAtItsOversWithTheRewardAndTheBestScore()
 	{
+		PlayerPrefs.SetString("Tournament in Progress", "Tournament1");
+		CareerScript.WinStreak = 3;
+		CareerScript.profileHighestScore = 40;
 		StartInnings(3);
 		StoreHelper.totalPowerShots = 10;
 		for (int i = 0; i < 30 && Engine.CurrentScene == "InGameScene"; i++) Ball("Ball Six");
@@ -54,6 +57,8 @@ public class SuperScorerTests : GameTest
 		Assert.Contains("score LEADERBOARD_ID_SUPEROVER_3_OVERS " + points, Social.reports);
 		Assert.True(Active("superScorerEndScreen"));
 		Assert.Equal(1, AdMaker.interstitialCounter_superover);
+		Assert.Equal(3, CareerScript.WinStreak);
+		Assert.Equal(40, CareerScript.profileHighestScore);
 
 		Run("key Escape", "wait 1");
 		Assert.Equal("InGameScene", Engine.CurrentScene);
