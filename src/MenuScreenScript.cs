@@ -55,17 +55,7 @@ public class MenuScreenScript : MonoBehaviour {
 		GameConstants.isProfileScreenOn=false;
 		GameConstants.isProfileClicked=false;
 		menuvisibilityscript.feedbackBtn.SetActive(true);
-		// The profile name is always saved as "abc", and whatever was typed is overwritten.
-		inputText.text="abc";
-		// Random.Range with int bounds excludes the upper bound, so rand is 0 or 1, giving an even
-		// chance of Right or Left.
-		int rand=Random.Range(0,2);
-		if(rand==0){
-			battingStyle="Right";
-		}else{
-			battingStyle="Left";
-		}
-		PlayerPrefs.SetString("Player Profile Name","abc");
+		PlayerPrefs.SetString("Player Profile Name",inputText.text);
 		PlayerPrefs.SetString("Player Batting Style",battingStyle);
 		PlayerPrefs.SetString("PlayerTeam","India");
 		if(GameConstants.isFirstTimeBatSelection){

@@ -389,11 +389,14 @@ public class StoreScript : MonoBehaviour {
 
 	void Update()
 	{
-		// The flag is cleared before the popup is shown, so one finished ad gives one popup.
+		// The flag is cleared before the popup is shown, so one finished ad gives one power shot and
+		// one popup.
 		if (UnityAdsHelper.adIsCompleted) {
 			print("calling showing pop up"); 
 			
 			UnityAdsHelper.adIsCompleted = false;
+			StoreHelper.totalPowerShots++;
+			PowerShotScript.CallUpdate(StoreHelper.totalPowerShots);
 		
 			 ShowingPopUp();
 			

@@ -116,8 +116,7 @@ public class TournamentScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Records the selected tournament as in progress before routing. Tournament4 has no branch
-	/// here, so newGame does nothing beyond that record for it.
+	/// Records the selected tournament as in progress before routing to its newGame.
 	/// </summary>
 	public virtual void newGame() {
 
@@ -131,6 +130,9 @@ public class TournamentScript : MonoBehaviour {
 		}
 		if(GameConstants.currentTournament == "Tournament3"){
 			_tournament3Script.newGame();
+		}
+		if(GameConstants.currentTournament == "Tournament4"){
+			_tournament4Script.newGame();
 		}
 	}
 	

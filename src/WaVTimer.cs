@@ -34,8 +34,9 @@ public class WaVTimer : MonoBehaviour {
 				secs = 0;
 			}
 			
-			// Hours are 3 minus the hours passed since CurrentHour, with no wrap at midnight.
-			hour.text = string.Format ("{0:00}", 3 - (DateTime.Now.Hour - PlayerPrefs.GetInt ("CurrentHour"))) + " : ";
+			// Hours are 3 minus the hours passed since CurrentHour, with no wrap at midnight; an hour
+			// not yet full while the minute is below the claim's is given back.
+			hour.text = string.Format ("{0:00}", 3 - (DateTime.Now.Hour - PlayerPrefs.GetInt ("CurrentHour")) + (DateTime.Now.Minute < PlayerPrefs.GetInt ("CurrentMinute") ? 1 : 0)) + " : ";
 			minute.text = string.Format ("{0:00}", mins) + " : ";
 			sec.text = string.Format ("{0:00}", secs);
 

@@ -37,14 +37,15 @@ public class MenuTests : GameTest
 		ToMenu();
 		CareerScript.profileMatchesPlayed = 3;
 		CareerScript.profileSixesHit = 12;
-		Run("tap MenuScreenScript savePlayerProfile");
-		Assert.Equal("abc", PlayerPrefs.GetString("Player Profile Name"));
+		Run("type inputText Asha Rao", "tap MenuScreenScript battingStyleFunc false", "tap MenuScreenScript savePlayerProfile");
+		Assert.Equal("Asha Rao", PlayerPrefs.GetString("Player Profile Name"));
 		Assert.Equal("India", PlayerPrefs.GetString("PlayerTeam"));
-		Assert.Contains(PlayerPrefs.GetString("Player Batting Style"), new[] { "Right", "Left" });
+		Assert.Equal("Left", PlayerPrefs.GetString("Player Batting Style"));
 		Assert.True(Active("careerScreen"));
 		Assert.Equal("3", Get<UnityEngine.UI.Text>("matchesPlayedText").text);
 		Assert.Equal("12", Get<UnityEngine.UI.Text>("sixesHitText").text);
-		Assert.Equal("abc", Get<UnityEngine.UI.Text>("playerNameText").text);
+		Assert.Equal("Asha Rao", Get<UnityEngine.UI.Text>("playerNameText").text);
+		Assert.Equal("Left", Get<UnityEngine.UI.Text>("battingStyleText").text);
 
 		Run("tap MenuScreenScript modeSelectionVisibility Profile");
 		Run("type inputText");
@@ -124,6 +125,8 @@ public class MenuTests : GameTest
 		PlayerPrefs.SetString("PlayerTeam", "India");
 		PlayerPrefsX.SetStringArray("Current Tournament Teams", new[] { "Ireland", "Scotland" });
 		PlayerPrefs.SetString("NextOpponent", "Scotland");
+		GameConstants.currentRound = 2;
+		GameConstants.loseCount = 2;
 		Run("tap MenuScreenScript modeSelectionVisibility Tournament", "tap MenuScreenScript tournamentSelected Tournament1",
 			"tap MenuScreenScript checkIfNewOrContinueGame", "tap TournamentUnlockScript Curret_TournamentSelectd 1");
 		Assert.Equal(1, Get<CurrentTournamentSelected>("TournamentUnlockScript").Current_tournamentSelectd);
@@ -133,12 +136,15 @@ public class MenuTests : GameTest
 		Assert.True(Active("preMatchScreen"));
 		Assert.Equal("Scotland", Get<UnityEngine.UI.Text>("OpponentName").text);
 		Assert.Equal(1, TournamentScript.currentTeam);
+		Assert.True(GameConstants.isFinal);
 
 		PlayerPrefs.SetString("Tournament in Progress", "Tournament4");
 		PlayerPrefs.SetInt("knock_3", 1);
 		Run("tap MenuScreenScript tournamentSelected Tournament4", "tap MenuScreenScript newGameClicked", "wait 0.1");
 		Assert.Equal(0, PlayerPrefs.GetInt("knock_3"));
 		Assert.Equal("Tournament4", PlayerPrefs.GetString("Tournament in Progress"));
+		Assert.False(GameConstants.isFinal);
+		Assert.Equal(0, GameConstants.loseCount);
 		Assert.True(Active("leagueTeamSelectionScreen"));
 
 		Run("tap MenuScreenScript resetTourney");

@@ -123,6 +123,10 @@ public class ShopTests : GameTest
 		Assert.True(Active("TimeKeeper"));
 		Assert.False(Active("Btn_Free"));
 		Assert.True(PlayerPrefsX.GetBool("VideoTimer"));
+		PlayerPrefs.SetInt("CurrentHour", DateTime.Now.Hour - 1);
+		PlayerPrefs.SetInt("CurrentMinute", 59);
+		Run("wait 0.1");
+		Assert.Equal(DateTime.Now.Minute < 59 ? "03 : " : "02 : ", Label("hour"));
 		var now = DateTime.Now;
 		foreach (var (key, value) in new[] { ("CurrentHour", now.Hour - 4), ("CurrentDay", now.Day - 1), ("CurrentMonth", now.Month - 1), ("CurrentYear", now.Year - 1) })
 		{
@@ -132,6 +136,18 @@ public class ShopTests : GameTest
 			Assert.True(Active("Btn_Free"), key);
 			Assert.False(PlayerPrefsX.GetBool("VideoTimer"));
 		}
+	}
+
+	[Fact]
+	public void AWatchedVideoEarnsAPowerShot()
+	{
+		OpenShop("PowerShotsScreen");
+		UnityAdsHelper._handleFinished();
+		Run("wait 0.1");
+		Assert.Equal(26, StoreHelper.totalPowerShots);
+		Assert.Equal("26", Engine.Objects.Single(o => o.name == "PowerShotLabel" && o.transform.root.gameObject.name == "ShopScene").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.True(Active("AdPopUp"));
+		Assert.Equal("GREAT! You have earned a FREE Power Shot", Label("PopUpText"));
 	}
 
 	[Fact]
