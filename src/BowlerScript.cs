@@ -59,6 +59,7 @@ public class BowlerScript : MonoBehaviour {
 	{
 		Debug.Log("Fast BOWLER");
 		bowlerType = "Fast";
+		PlayerPrefs.SetString("BowlerType", bowlerType);
 		hideAllBowlers();
 		ShowCorrectBowler();
 	}
@@ -67,6 +68,7 @@ public class BowlerScript : MonoBehaviour {
 	{
 		Debug.Log("Medium BOWLER");
 		bowlerType = "Medium";
+		PlayerPrefs.SetString("BowlerType", bowlerType);
 		hideAllBowlers();
 		ShowCorrectBowler();
 	}
@@ -75,6 +77,7 @@ public class BowlerScript : MonoBehaviour {
 	{
 		Debug.Log("Off BOWLER");
 		bowlerType = "OffSpin";
+		PlayerPrefs.SetString("BowlerType", bowlerType);
 		hideAllBowlers();
 		ShowCorrectBowler();
 	}
@@ -82,6 +85,7 @@ public class BowlerScript : MonoBehaviour {
 	{
 		Debug.Log("Leg BOWLER");
 		bowlerType = "LegSpin";
+		PlayerPrefs.SetString("BowlerType", bowlerType);
 		hideAllBowlers();
 		ShowCorrectBowler();
 	}
@@ -89,6 +93,7 @@ public class BowlerScript : MonoBehaviour {
 	public void Swinger(){
 		Debug.Log ("Swinger");
 		bowlerType = "Swing";
+		PlayerPrefs.SetString("BowlerType", bowlerType);
 		hideAllBowlers();
 		ShowCorrectBowler();
 	}
@@ -216,7 +221,7 @@ public class BowlerScript : MonoBehaviour {
 				
 			}
 			
-			if(PlayerPrefs.GetString ("Tournament in Progress") == "Tournament4"&&Knockout_challenges._Current_PremierMatch == 1){
+			if(PlayerPrefs.GetString ("Tournament in Progress") == "Tournament4"&&Knockout_challenges._Current_PremierMatch == 1&&!MatchManager.isWideBall){
 				ballNumber = 1;		
 
 			}	

@@ -152,6 +152,7 @@ public class Challenge_win_lose_screen : MonoBehaviour
 		new_challenge_win_lose_screen.SetActive(false);
 		New_Challenge_manager.Challenge_lost = false;
 		New_Challenge_manager.Challenge_won = false;
+		if_on_10 = false;
 		
 		// Number of entries equal to 1 in the current level's win array.
 		int _data_c = 0;
@@ -173,8 +174,7 @@ public class Challenge_win_lose_screen : MonoBehaviour
 			else if(TransitionEffect.current_challenge_numb == 10 && _data_c >= 7)
 			{
 				print("---");
-				// Stops the launch switch below from running. Nothing in this class sets it back
-				// to false, so every later call to _next also skips the launch.
+				// Stops the launch switch below from running for this call.
 				if_on_10 = true;
 				Back_button.SetActive(true);
 				

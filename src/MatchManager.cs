@@ -1350,7 +1350,7 @@ public class MatchManager : MonoBehaviour
                             PlayerPrefs.SetInt("knock_4", 1);
                             PlayerPrefs.Save();
                         }
-                        if (average_runs < 9 && wickets <= 10 || over > 5)
+                        if (average_runs < 9 && wickets == 10 || over > 5)
                         {
                             StartCoroutine(DelayLose());
                         }
@@ -1622,7 +1622,7 @@ public class MatchManager : MonoBehaviour
                             PlayerPrefs.SetInt("knock_4", 1);
                             PlayerPrefs.Save();
                         }
-                        if (average_runs < 9 && wickets <= 10 || over > 5)
+                        if (average_runs < 9 && wickets == 10 || over > 5)
                         {
                             StartCoroutine(DelayLose());
                         }

@@ -39,13 +39,15 @@ public class ScoreGeneratorScript : MonoBehaviour {
 		generatedScore=30;
 		}
 		opponentScore = generatedScore;
+		originalScore = generatedScore;
 		
 		return generatedScore;
 	}
 	
 	/// <summary>
 	/// The bookie cut applies at most once per BookieCount: 30% rounded up, so 100 becomes 70. With
-	/// the coach on, the cut is taken from originalScore, which replaces the coach's reduction.
+	/// the coach on, the cut is taken from originalScore, the generated target before the coach's
+	/// reduction, so it replaces that reduction.
 	/// </summary>
 	public static void activeCheats()
 	{	

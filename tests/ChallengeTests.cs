@@ -112,6 +112,11 @@ public class ChallengeTests : GameTest
 		Assert.Equal(10, TransitionEffect.current_challenge_numb);
 		Assert.True(Active("challengeScreen"));
 		Assert.False(Active("Challenge_screen"));
+
+		// A later Next on the same screen launches again.
+		New_Challenge_manager.level_1_challenge_win = new[] { 0, 0, 0, 1, 1, 0, 1, 1, 1, 1 };
+		Run("tap Challenge_win_lose_screen _next");
+		Assert.Equal("CHALLENGE 6", Label("Challenge_screen_number_heading_text"));
 	}
 
 	[Fact]

@@ -18,15 +18,16 @@ public class KnockoutTests : GameTest
 	static string[] Slots => Get<Knockout_setup>("Knockout_setup").Team_names.Select(t => t.text).ToArray();
 	static string[] Buttons => Get<Knockout_setup>("Knockout_setup").button_texts.Select(t => t.text).ToArray();
 
-	/// <summary>Opens slot N's description and plays its match, a six off every ball, until the match ends.</summary>
-	void PlaySlot(int slot, bool hit = true)
+	/// <summary>Opens slot N's description and plays its match, a six off every ball (openingOvers' runs in the first two overs), until the match ends.</summary>
+	void PlaySlot(int slot, bool hit = true, string openingOvers = "Six", Action eachFrame = null)
 	{
 		Run("tap Knockout_setup button_open_description_" + slot, "wait 0.5", "tap Knockout_setup Main_play_knockout", "wait 0.1");
 		Assert.Equal("InGameScene", Engine.CurrentScene);
 		for (int i = 0; i < 30000 && Engine.CurrentScene == "InGameScene"; i++)
 		{
+			eachFrame?.Invoke();
 			if (hit && MatchScript.isBatsmanReady)
-				Run("tap Bowler BowlerTimingEvent perfect", "tap MatchScript HitStraightShot", "touch Ball Six");
+				Run("tap Bowler BowlerTimingEvent perfect", "tap MatchScript HitStraightShot", "touch Ball " + (BowlerScript.currentOver < 2 ? openingOvers : "Six"));
 			else Engine.Frame();
 		}
 		Run("wait 0.1");
@@ -49,7 +50,8 @@ public class KnockoutTests : GameTest
 
 		for (int slot = 0; slot < 7; slot++)
 		{
-			PlaySlot(slot);
+			// Match 4 (rate above 9 over five overs) goes on through two overs of dot balls.
+			PlaySlot(slot, openingOvers: slot == 3 ? "Zero" : "Six");
 			Assert.True(Active("winScreen"), "match " + slot);
 			Run("tap TournamentScript nextOpponent", "wait 0.1");
 			if (slot < 6)
@@ -81,7 +83,19 @@ public class KnockoutTests : GameTest
 		Assert.Equal(1, Knockout_challenges._Current_PremierMatch);
 		Assert.Equal(0, Get<TournamentScript>("TournamentScript").playerNo);
 
-		PlaySlot(1, hit: false);
+		// Match 2's yorkers: a swing bowler's wide stays a wide ball, not a yorker.
+		int wides = 0;
+		PlaySlot(1, hit: false, eachFrame: () =>
+		{
+			if (Obj("Bowler").GetComponent<BowlerScript>().bowlerType != "Swing")
+			{
+				Run("tap Bowler Swinger");
+				Assert.Equal("Swing", PlayerPrefs.GetString("BowlerType"));
+			}
+			if (MatchManager.isWideBall) wides++;
+			Assert.False(MatchManager.isWideBall && BowlerScript.GetBallNumber() == 1);
+		});
+		Assert.True(wides > 0);
 		Assert.True(Active("loseScreen"));
 		Assert.True(Active("premierLoseText"));
 		Assert.Equal(0, PlayerPrefs.GetInt("knock_1"));

@@ -46,6 +46,17 @@ public class RulesTests : GameTest
 	[Fact]
 	public void BookieCoachAndBothCutTheTargetOnce()
 	{
+		// The shop's coach takes no cut of its own; the bookie then cuts the generated target.
+		Limits("Tournament1");
+		GameConstants.currentRound = 2;
+		int target = new ScoreGeneratorScript().GenerateScore();
+		GameConstants.isBowlingCoachOn = true;
+		GameConstants.isBookieOn = true;
+		ScoreGeneratorScript.activeCheats();
+		Assert.Equal(target - Mathf.CeilToInt(0.3f * target), ScoreGeneratorScript.opponentScore);
+		GameConstants.isBowlingCoachOn = false;
+		GameConstants.BookieCount = 0;
+
 		ScoreGeneratorScript.opponentScore = 101;
 		GameConstants.isBookieOn = true;
 		ScoreGeneratorScript.activeCheats();
