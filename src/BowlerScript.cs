@@ -59,43 +59,33 @@ public class BowlerScript : MonoBehaviour {
 	{
 		Debug.Log("Fast BOWLER");
 		bowlerType = "Fast";
-		PlayerPrefs.SetString("BowlerType", bowlerType);
-		hideAllBowlers();
-		ShowCorrectBowler();
+		changeBowler();
 	}
 	
 	public void bowlMedium()
 	{
 		Debug.Log("Medium BOWLER");
 		bowlerType = "Medium";
-		PlayerPrefs.SetString("BowlerType", bowlerType);
-		hideAllBowlers();
-		ShowCorrectBowler();
+		changeBowler();
 	}
 	
 	public void bowlOffSpin()
 	{
 		Debug.Log("Off BOWLER");
 		bowlerType = "OffSpin";
-		PlayerPrefs.SetString("BowlerType", bowlerType);
-		hideAllBowlers();
-		ShowCorrectBowler();
+		changeBowler();
 	}
 	public void bowlLegSpin()
 	{
 		Debug.Log("Leg BOWLER");
 		bowlerType = "LegSpin";
-		PlayerPrefs.SetString("BowlerType", bowlerType);
-		hideAllBowlers();
-		ShowCorrectBowler();
+		changeBowler();
 	}
 	
 	public void Swinger(){
 		Debug.Log ("Swinger");
 		bowlerType = "Swing";
-		PlayerPrefs.SetString("BowlerType", bowlerType);
-		hideAllBowlers();
-		ShowCorrectBowler();
+		changeBowler();
 	}
 	public void hideAllBowlers()
 	{
