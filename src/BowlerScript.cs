@@ -403,7 +403,7 @@ public class BowlerScript : MonoBehaviour {
 	/// ready, the ball is shown and BowlID pulses with the delivery number. The 5 s wait sets when
 	/// the over logic runs, inside the 6.2 s repeat.
 	/// </summary>
-	IEnumerator ShowBallAnim(int num)
+	IEnumerator ShowBallAnim(int deliveryNumber)
 	{
 		int j;
 		for (j = 0; j < Fielders.Length; j++)
@@ -418,7 +418,7 @@ public class BowlerScript : MonoBehaviour {
 		MatchScript.isBatsmanReady = true;        
 		skills.thrownBall.SetActive(true);
 		
-		bowlerAnim[bowlerAnimValue].SetInteger("BowlID", num);
+		bowlerAnim[bowlerAnimValue].SetInteger("BowlID", deliveryNumber);
 		StartCoroutine(FieldersReady());
 		yield return new WaitForSeconds(0.0f);
 		bowlerAnim[bowlerAnimValue].SetInteger("BowlID", 0);

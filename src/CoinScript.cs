@@ -6,15 +6,15 @@ using UnityEngine;
 /// </summary>
 public class CoinScript : MonoBehaviour {
 
-	private static int val = 0;
+	private static int queuedCoins = 0;
 
 	void OnEnable () {
 		CallUpdate(StoreHelper.totalUserCoins);
-		CoinUpdate(val);
+		CoinUpdate(queuedCoins);
 	}
 
 	public static void CallUpdate(int value) {
-		val = value;
+		queuedCoins = value;
 	}
 
 	void CoinUpdate(int value) {
@@ -22,6 +22,6 @@ public class CoinScript : MonoBehaviour {
 	}
 
 	void Update () {
-		CoinUpdate(val);
+		CoinUpdate(queuedCoins);
 	}
 }

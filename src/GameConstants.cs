@@ -754,32 +754,32 @@ public class GameConstants : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// x is the 1-based number of the upcoming match. For example, matchesPlayed 2 gives "M 3".
+	/// upcomingMatch is the 1-based number of the next match: matchesPlayed 2 gives "M 3".
 	/// isFinal is checked before the round in every tournament.
 	/// </summary>
 	public static string forFlurry() {
-		int x=matchesPlayed+1;
+		int upcomingMatch=matchesPlayed+1;
 		if (PlayerPrefs.GetString ("Tournament in Progress") == "Tournament1") {
 			if (isFinal) {
 				return "TM - TNC - Final - ";
 			} else {
-				return "TM - TNC - R " + currentRound + " - M " + x + " - ";
+				return "TM - TNC - R " + currentRound + " - M " + upcomingMatch + " - ";
 			}
 		} else if (PlayerPrefs.GetString ("Tournament in Progress") == "Tournament2") {
 			if (isFinal) {
 				return "TM - CS - Final - ";
 			} else if (currentRound == 1) {
-				return "TM - CS - Match " + x + " - ";
+				return "TM - CS - Match " + upcomingMatch + " - ";
 			} else if (currentRound == 2) {
-				return "TM - CS - Super 4 - Match " + x + " - ";
+				return "TM - CS - Super 4 - Match " + upcomingMatch + " - ";
 			}
 		} else if (PlayerPrefs.GetString ("Tournament in Progress") == "Tournament3") {
 			if (isFinal) {
 				return "TM - WMC - Final - ";
 			} else if (currentRound == 1) {
-				return "TM - WMC - Match " + x + " - ";
+				return "TM - WMC - Match " + upcomingMatch + " - ";
 			} else if (currentRound == 2) {
-				return "TM - WMC - Super 6 - Match " + x + " - ";
+				return "TM - WMC - Super 6 - Match " + upcomingMatch + " - ";
 			} else if (currentRound == 3) {
 				return "TM - WMC - Semi Final - ";
 			}
@@ -787,9 +787,9 @@ public class GameConstants : MonoBehaviour {
 			if (isFinal) {
 				return "TM - PL - Final - ";
 			} else if (currentRound == 1) {
-				return "TM - PL - R 1 - M " + x + " - ";
+				return "TM - PL - R 1 - M " + upcomingMatch + " - ";
 			} else if (currentRound == 2) {
-				return "TM - PL - R 2 - M " + x + " - ";
+				return "TM - PL - R 2 - M " + upcomingMatch + " - ";
 			} else if (currentRound == 3) {
 				return "TM - PL - Semi Final - ";
 			}

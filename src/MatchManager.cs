@@ -1130,28 +1130,28 @@ public class MatchManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets handedness and skill for the batsman at index num, then updates the bowler and the
+    /// Sets handedness and skill for the batsman at batsmanIndex, then updates the bowler and the
     /// batsman side.
     /// </summary>
-    void setLeftRight(int num)
+    void setLeftRight(int batsmanIndex)
     {
-        String battingStyle = "" + PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam") + "_BattingStyle")[num];
+        String battingStyle = "" + PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam") + "_BattingStyle")[batsmanIndex];
 
         // After one loss, batsmen at index 4 or lower bat at skill 5. After two or more losses,
         // every batsman bats at skill 5. Otherwise the saved skill index for that batsman is used.
         if (GameConstants.loseCount == 1)
         {
-            if (num <= 4)
+            if (batsmanIndex <= 4)
                 currentBatsmanSkill = 5;
             else
-                currentBatsmanSkill = PlayerPrefsX.GetIntArray(PlayerPrefs.GetString("PlayerTeam") + "_SkillIndex")[num];
+                currentBatsmanSkill = PlayerPrefsX.GetIntArray(PlayerPrefs.GetString("PlayerTeam") + "_SkillIndex")[batsmanIndex];
         }
         else if (GameConstants.loseCount >= 2)
         {
             currentBatsmanSkill = 5;
         }
         else
-            currentBatsmanSkill = PlayerPrefsX.GetIntArray(PlayerPrefs.GetString("PlayerTeam") + "_SkillIndex")[num];
+            currentBatsmanSkill = PlayerPrefsX.GetIntArray(PlayerPrefs.GetString("PlayerTeam") + "_SkillIndex")[batsmanIndex];
 
         if (battingStyle == "Right")
         {

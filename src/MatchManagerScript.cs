@@ -65,47 +65,47 @@ public class MatchManagerScript : MonoBehaviour {
 	}
 
 	public void hitShot() {
-		int num = Random.Range(0, runs.Length);
+		int runIndex = Random.Range(0, runs.Length);
 		// A 5 is never scored; it is the wicket branch below.
-		if(runs[num] != 5) {
-			totalRuns = totalRuns + runs[num];
-			currentRunText.text = runs[num].ToString();
+		if(runs[runIndex] != 5) {
+			totalRuns = totalRuns + runs[runIndex];
+			currentRunText.text = runs[runIndex].ToString();
 			scoreText.text = totalRuns.ToString();
 			if(isPlayer1Batting) {
-				player1Runs = player1Runs + runs[num];
+				player1Runs = player1Runs + runs[runIndex];
 				player1ScoreText.text = player1Runs.ToString();
 				scoreRunsText[currentBatsman1].text = player1Runs.ToString();
 				scoreStatusText[currentBatsman1].text = "NOT OUT";
 				player1Balls++;
 				scoreBallsText[currentBatsman1].text = player1Balls.ToString();
-				if(runs[num] == 4) {
+				if(runs[runIndex] == 4) {
 					player1Fours++;
 					scoreFoursText[currentBatsman1].text = player1Fours.ToString();
 				}
-				if(runs[num] == 6) {
+				if(runs[runIndex] == 6) {
 					player1Sixes++;
 					scoreSixesText[currentBatsman1].text = player1Sixes.ToString();
 				}
 			}
 			else {
-				player2Runs = player2Runs + runs[num];
+				player2Runs = player2Runs + runs[runIndex];
 				player2ScoreText.text = player2Runs.ToString();
 				scoreRunsText[currentBatsman2].text = player2Runs.ToString();
 				scoreStatusText[currentBatsman2].text = "NOT OUT";
 				player2Balls++;
 				scoreBallsText[currentBatsman2].text = player2Balls.ToString();
-				if(runs[num] == 4) {
+				if(runs[runIndex] == 4) {
 					player2Fours++;
 					scoreFoursText[currentBatsman2].text = player2Fours.ToString();
 				}
-				if(runs[num] == 6) {
+				if(runs[runIndex] == 6) {
 					player2Sixes++;
 					scoreSixesText[currentBatsman2].text = player2Sixes.ToString();
 				}
 			}
 			// Odd runs swap strike, so the star marker and which player's counters get the next
 			// ball move to the other batsman.
-			if(runs[num] == 1 || runs[num] == 3) {
+			if(runs[runIndex] == 1 || runs[runIndex] == 3) {
 				if(isPlayer1Batting) {
 					player1StarObject.SetActive(false);
 					player2StarObject.SetActive(true);

@@ -107,8 +107,8 @@ public class MatchScript : MonoBehaviour {
 			if (GameConstants.isNetPractice == false || GameConstants.isChallengeMode == true) {
 				//Bowler Type to Fast,Medium, Offspin ,Legspin, Swing
 
-				int num1 = Random.Range (1, 6);
-				switch (num1) {
+				int bowlerTypeIndex = Random.Range (1, 6);
+				switch (bowlerTypeIndex) {
 				case 1:
 					_bowlerscript.bowlerType = "Fast";
 					break;
@@ -132,12 +132,12 @@ public class MatchScript : MonoBehaviour {
 				// In this tournament match spin is removed, and the style is redrawn from the
 				// three pace types.
 				if(PlayerPrefs.GetString("Tournament in Progress") == "Tournament4" && Knockout_challenges._Current_PremierMatch==1){
-					int val = Random.Range(0,3);
-					if(val==0)
+					int paceTypeIndex = Random.Range(0,3);
+					if(paceTypeIndex==0)
 						_bowlerscript.bowlerType="Fast";
-					else if(val==1)
+					else if(paceTypeIndex==1)
 						_bowlerscript.bowlerType="Medium";
-					else if(val==2)
+					else if(paceTypeIndex==2)
 						_bowlerscript.bowlerType="Swing";
 				}
 				
@@ -247,8 +247,7 @@ public class MatchScript : MonoBehaviour {
 	/// ball number one past the last listed case leaves the previous values as they were.
 	/// </summary>
 	void Shots_Medium(){
-		int num = BowlerScript.GetBallNumber ();
-		switch (num) {
+		switch (BowlerScript.GetBallNumber ()) {
 		case 1:
 			if(!isPowerShot) {
 				// All three timing branches assign the same numbers here.
@@ -342,8 +341,7 @@ public class MatchScript : MonoBehaviour {
 	}
 
 	void Shots_OffSpin(){
-		int num = BowlerScript.GetBallNumber ();
-		switch (num) {
+		switch (BowlerScript.GetBallNumber ()) {
 		case 1:
 			if(!isPowerShot) {
 				if (Random.Range (1, 11) <= 6) {
@@ -405,8 +403,7 @@ public class MatchScript : MonoBehaviour {
 
 	}
 	void Shots_LegSpin(){
-		int num = BowlerScript.GetBallNumber ();
-		switch (num) {
+		switch (BowlerScript.GetBallNumber ()) {
 		case 1:
 			if(!isPowerShot) {
 				if (Random.Range (1, 11) <= 6) {
@@ -469,8 +466,7 @@ public class MatchScript : MonoBehaviour {
 	}
 
 	void Shots_InSwing(){
-		int num = BowlerScript.GetBallNumber ();
-		switch (num) {
+		switch (BowlerScript.GetBallNumber ()) {
 		case 1:
 			if(!isPowerShot) {
 				if(BowlTiming.GetBallTiming()<=1) {
@@ -601,8 +597,8 @@ public class MatchScript : MonoBehaviour {
 	/// The trigger is cleared on the next frame, so the Animator sees ShotNumber only once and does
 	/// not replay the shot.
 	/// </summary>
-	private IEnumerator PlayShotAnimation(int num) {
-		shotAnim.SetInteger ("ShotNumber", num);
+	private IEnumerator PlayShotAnimation(int shotNumber) {
+		shotAnim.SetInteger ("ShotNumber", shotNumber);
 		yield return new WaitForSeconds (0f);
 		shotAnim.SetInteger ("ShotNumber", 0);
 		// Input stays locked until something outside this class sets isBatsmanReady to true again.

@@ -5,7 +5,7 @@ public class PowerShotScript : MonoBehaviour {
 	public UnityEngine.UI.Text number = null;
 
 	public static bool 	callEnable = false;
-	private static int 	val=0;
+	private static int 	queuedCount=0;
 	
 		/// <summary>
 		/// Queues the value for Update and also writes it at once, so the label is right on the
@@ -22,7 +22,7 @@ public class PowerShotScript : MonoBehaviour {
 		public static void CallUpdate(int value)
 		{
 			callEnable = true;
-			val = value;
+			queuedCount = value;
 		}	
 		
 		void PowerShotUpdate(int value)
@@ -38,7 +38,7 @@ public class PowerShotScript : MonoBehaviour {
 
 			if(callEnable ==  true)
 			{
-				PowerShotUpdate(val);
+				PowerShotUpdate(queuedCount);
 				callEnable = false;
 			}
 			

@@ -60,10 +60,10 @@ public class PrizesYoyo : MonoBehaviour {
 		StartCoroutine(GetMyImage());
 	}
 	
-	void authenticationFailedEvent( string obj = null)
+	void authenticationFailedEvent( string error = null)
 	{		
 			GameConstants.autoSignIn = false;	
-			if(obj != null && obj.Contains("SERVICE_VERSION_UPDATE_REQUIRED"))
+			if(error != null && error.Contains("SERVICE_VERSION_UPDATE_REQUIRED"))
 			{
 				UpdateGPGSPopup.gameObject.SetActive(true);
 			}

@@ -54,16 +54,16 @@ public class ScoreGeneratorScript : MonoBehaviour {
 		if(GameConstants.BookieCount<1 &&  GameConstants.isBookieOn ==true)
 		{
 			GameConstants.BookieCount++;
-			int val;
+			int cut;
 			if(!GameConstants.isBowlingCoachOn)
 			{
-				val = Mathf.CeilToInt(0.3f*opponentScore);
-				opponentScore = opponentScore - val;
+				cut = Mathf.CeilToInt(0.3f*opponentScore);
+				opponentScore = opponentScore - cut;
 			}	
 			else
 			{
-				val = Mathf.CeilToInt(0.3f*originalScore);
-				originalScore = originalScore - val;
+				cut = Mathf.CeilToInt(0.3f*originalScore);
+				originalScore = originalScore - cut;
 				opponentScore = originalScore;	
 			}
 		
@@ -73,9 +73,9 @@ public class ScoreGeneratorScript : MonoBehaviour {
 		// becomes 80. Each call reapplies it, so 80 becomes 64.
 		if(GameConstants.isBowlingCoachOn ==true && GameConstants.isBookieOn == false)
 		{
-			int val = Mathf.CeilToInt(0.2f*opponentScore);
+			int cut = Mathf.CeilToInt(0.2f*opponentScore);
 			originalScore = opponentScore ;
-			opponentScore = opponentScore - val;
+			opponentScore = opponentScore - cut;
 		}
 		// Neither cut can bring the target below 30.
 		if(opponentScore < 30)

@@ -51,13 +51,13 @@ public class TestScript : MonoBehaviour {
 	/// <summary>
 	/// Sets ShotNumber, then resets it to 0 a frame later so the animator does not replay the shot.
 	/// </summary>
-	IEnumerator PlayShotAnimation(int num)
+	IEnumerator PlayShotAnimation(int shotNumber)
 	{if(GameConstants.shotTimings=="miss")
 		{
 			GameConstants.isShotHit = true;
 		}
 		 yield return new WaitForSeconds(0.1f);
-		  shotAnim.SetInteger("ShotNumber",num);
+		  shotAnim.SetInteger("ShotNumber",shotNumber);
 		 yield return new WaitForSeconds(0f);
 		 shotAnim.SetInteger("ShotNumber",0);
 	}
