@@ -1342,7 +1342,7 @@ public class MatchManager : MonoBehaviour
                     case 3:
                         // Average runs per completed over: 50 runs after 5 overs gives 10, which
                         // is above 9.
-                        float average_runs = (float)tempscore / (float)over;
+                        float average_runs = (float)tempscore / over;
 
                         if (over > 4 && average_runs > 9)
                         {
@@ -1548,7 +1548,7 @@ public class MatchManager : MonoBehaviour
             updatePauseScreenScore();
             if (over < 0)
             {
-                float tempInfi = (float)score / (float)BowlerScript.currentBall;
+                float tempInfi = (float)score / BowlerScript.currentBall;
                 if (tempInfi == Mathf.Infinity)
                 {
                     tempInfi = 0;
@@ -1614,7 +1614,7 @@ public class MatchManager : MonoBehaviour
                         break;
 
                     case 3:
-                        float average_runs = (float)tempscore / (float)over;
+                        float average_runs = (float)tempscore / over;
 
                         if (over > 4 && average_runs > 9)
                         {
@@ -1848,7 +1848,7 @@ public class MatchManager : MonoBehaviour
                 playerOversScoreboardText.text = currentOver.text;
                 if (over < 0)
                 {
-                    float tempInfi = (float)score / (float)BowlerScript.currentBall;
+                    float tempInfi = (float)score / BowlerScript.currentBall;
                     if (tempInfi == Mathf.Infinity)
                     {
                         tempInfi = 0;
@@ -1926,7 +1926,7 @@ public class MatchManager : MonoBehaviour
                             break;
 
                         case 3:
-                            float average_runs = (float)tempscore / (float)over;
+                            float average_runs = (float)tempscore / over;
 
                             if (over > 4 && average_runs > 9)
                             {
@@ -1987,7 +1987,7 @@ public class MatchManager : MonoBehaviour
                 isFreeHit = true;
                 if (over < 0)
                 {
-                    float tempInfi = (float)score / (float)BowlerScript.currentBall;
+                    float tempInfi = (float)score / BowlerScript.currentBall;
                     if (tempInfi == Mathf.Infinity)
                     {
                         tempInfi = 0;
@@ -2012,7 +2012,7 @@ public class MatchManager : MonoBehaviour
                 isWideBall = false;
                 if (over < 0)
                 {
-                    float tempInfi = (float)score / (float)BowlerScript.currentBall;
+                    float tempInfi = (float)score / BowlerScript.currentBall;
                     if (tempInfi == Mathf.Infinity)
                     {
                         tempInfi = 0;
@@ -2295,7 +2295,7 @@ public class MatchManager : MonoBehaviour
                         break;
 
                     case 3:
-                        float average_runs = (float)tempscore / (float)over;
+                        float average_runs = (float)tempscore / over;
 
                         if (over > 4 && average_runs > 9)
                         {

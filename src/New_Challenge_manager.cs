@@ -891,11 +891,11 @@ public class New_Challenge_manager : MonoBehaviour
 										// code therefore keeps at most one reminder of its own
 										// pending.
 										EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
-										// The delay is PNS_timer in seconds, widened to long.
+										// The delay is PNS_timer in seconds.
 										// Challenge numbers in the text are 1-based, so index 3
 										// reads as challenge 4.
 										GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-										(long)PNS_timer, "Power Cricket T20",
+										PNS_timer, "Power Cricket T20",
 						                                         "Challenge " + (i + 1) + " of level 1 waiting 2b completed! Play Now",
 						                                         "Challenge " + (i + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 										break;
@@ -930,7 +930,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_1_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -943,7 +943,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_2_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -956,7 +956,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_3_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -969,7 +969,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_4_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -982,7 +982,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_5_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -999,7 +999,7 @@ public class New_Challenge_manager : MonoBehaviour
 								if (level_2_challenge_win [i] == 0) {
 										EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 										GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-										(long)PNS_timer, "Power Cricket T20",
+										PNS_timer, "Power Cricket T20",
 						                                         "Challenge " + (i + 1) + " of level 2 waiting 2b completed! Play Now",
 						                                         "Challenge " + (i + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 										break;
@@ -1018,7 +1018,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_1_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1031,7 +1031,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_2_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1044,7 +1044,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_3_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1057,7 +1057,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_4_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1070,7 +1070,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_5_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1087,7 +1087,7 @@ public class New_Challenge_manager : MonoBehaviour
 								if (level_3_challenge_win [i] == 0) {
 										EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 										GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-										(long)PNS_timer, "Power Cricket T20",
+										PNS_timer, "Power Cricket T20",
 						                                         "Challenge " + (i + 1) + " of level 3 waiting 2b completed! Play Now",
 						                                         "Challenge " + (i + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 										break;
@@ -1107,7 +1107,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_1_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1120,7 +1120,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_2_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1133,7 +1133,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_3_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1146,7 +1146,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_4_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20",
+															PNS_timer, "Power Cricket T20",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1159,7 +1159,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_5_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1176,7 +1176,7 @@ public class New_Challenge_manager : MonoBehaviour
 								if (level_4_challenge_win [i] == 0) {
 										EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 										GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-										(long)PNS_timer, "Power Cricket T20",
+										PNS_timer, "Power Cricket T20",
 						                                         "Challenge " + (i + 1) + " of level 4 waiting 2b completed! Play Now",
 						                                         "Challenge " + (i + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 										break;
@@ -1196,7 +1196,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_1_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1209,7 +1209,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_2_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1222,7 +1222,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_3_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1235,7 +1235,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_4_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1248,7 +1248,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_5_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1265,7 +1265,7 @@ public class New_Challenge_manager : MonoBehaviour
 								if (level_5_challenge_win [i] == 0) {
 										EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 										GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-										(long)PNS_timer, "Power Cricket T20", 
+										PNS_timer, "Power Cricket T20", 
 						                                         "Challenge " + (i + 1) + " of level 5 waiting 2b completed! Play Now",
 						                                         "Challenge " + (i + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 										break;
@@ -1285,7 +1285,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_1_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 1 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1298,7 +1298,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_2_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 2 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1311,7 +1311,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_3_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 3 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1324,7 +1324,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_4_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 4 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
@@ -1337,7 +1337,7 @@ public class New_Challenge_manager : MonoBehaviour
 														if (level_5_challenge_win [incre] == 0) {
 																EtceteraAndroid.cancelNotification (GameConstants.LocalPNSNotification);
 																GameConstants.LocalPNSNotification = EtceteraAndroid.scheduleNotification (
-															(long)PNS_timer, "Power Cricket T20", 
+															PNS_timer, "Power Cricket T20", 
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now",
 										                                                         "Challenge " + (incre + 1) + " of level 5 waiting 2b completed! Play Now", "No extra data", "small_icon", "large_icon", -1);
 																break;
