@@ -79,7 +79,7 @@ public class MatchManager : MonoBehaviour
     private TournamentScript tournamentscript;
     private New_Challenge_manager challengemanagerscript;
 
-    string[] players2 = new string[14];
+    string[] squadNames = new string[14];
     public static bool RightHanded = false;
     public static bool RightArmBowler = false;
 
@@ -2993,13 +2993,13 @@ public class MatchManager : MonoBehaviour
     private void setPlayers()
     {
 
-        players2 = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam") + "_PlayersTemp");
+        squadNames = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam") + "_PlayersTemp");
 
         // Exactly 11 names are read. The team array and the name table must each hold at least 11
         // entries.
         for (int i = 0; i < 11; i++)
         {
-            scorePlayerNameText[i].text = players2[i];
+            scorePlayerNameText[i].text = squadNames[i];
         }
     }
 

@@ -34,7 +34,7 @@ public class MatchManagerScript : MonoBehaviour {
 	public Text [] scoreFoursText;
 	public Text [] scoreSixesText;
 
-	string[] players2 = new string[14];
+	string[] squadNames = new string[14];
 
 	ScoreGeneratorScript scoreGenerate = new ScoreGeneratorScript();
 
@@ -170,10 +170,10 @@ public class MatchManagerScript : MonoBehaviour {
 	}
 
 	void setPlayers() {
-		players2 = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_Players");
+		squadNames = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_Players");
 		// Exactly eleven rows are filled, so the stored squad array needs at least eleven names.
 		for(int i=0;i<11;i++) {
-			scorePlayerNameText[i].text = players2[i];
+			scorePlayerNameText[i].text = squadNames[i];
 		}
 	}
 

@@ -15,7 +15,7 @@ public class PlayerSelectionScript : MonoBehaviour {
 	SetImageScript setimageScript;
 	private bool isteam1Selected;
 	private bool isteam2Selected;
-	string[] players2 = new string[14];
+	string[] squadNames = new string[14];
 	string[] playerStyles =  new string[14];
 	string[] battingStyles =  new string[14];
 	int[] skillIndex = new int[14];
@@ -47,7 +47,7 @@ public class PlayerSelectionScript : MonoBehaviour {
 
 			// All four arrays swap at the same indices so each player's style, type and skill stay
 			// with that player.
-			SwapArrayElements(players2 , selectedPlayer1 , selectedPlayer2);
+			SwapArrayElements(squadNames , selectedPlayer1 , selectedPlayer2);
 			SwapArrayElements(playerStyles , selectedPlayer1 , selectedPlayer2);
 			SwapArrayElements(battingStyles , selectedPlayer1 , selectedPlayer2);
 			SwapArrayElements(skillIndex,selectedPlayer1,selectedPlayer2);
@@ -57,12 +57,12 @@ public class PlayerSelectionScript : MonoBehaviour {
 			// tap.
 			for( int k = 0; k<14; k++)
 			{
-				playerNames[k].text = players2 [k].ToUpper();
+				playerNames[k].text = squadNames [k].ToUpper();
 				playerNames[k].color = Color.white;
 			}
 			// Keys are prefixed with the player's team, so SetPlayers reads this new order next
 			// time.
-			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_PlayersTemp", players2);
+			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_PlayersTemp", squadNames);
 			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_BattingStyle", playerStyles);
 			PlayerPrefsX.SetStringArray (PlayerPrefs.GetString ("PlayerTeam") + "_PlayerType",battingStyles);
 			PlayerPrefsX.SetIntArray(PlayerPrefs.GetString ("PlayerTeam")+"_SkillIndex",skillIndex);
@@ -109,13 +109,13 @@ public class PlayerSelectionScript : MonoBehaviour {
 	/// </summary>
 	public void SetPlayers()
 	{
-		players2 = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_PlayersTemp");
+		squadNames = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_PlayersTemp");
 		playerStyles = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_BattingStyle");
 		battingStyles = PlayerPrefsX.GetStringArray(PlayerPrefs.GetString("PlayerTeam")+"_PlayerType");
 		skillIndex = PlayerPrefsX.GetIntArray(PlayerPrefs.GetString("PlayerTeam")+"_SkillIndex");
 			for( int k = 0; k < 14; k++)
 			{
-				playerNames[k].text = players2[k].ToUpper();
+				playerNames[k].text = squadNames[k].ToUpper();
 			}
 	} 
 	

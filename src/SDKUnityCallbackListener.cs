@@ -19,20 +19,20 @@ public class SDKUnityCallbackListener : MonoBehaviour {
 
         //{"LISTENER_TYPE":1,"data":"{ \"is_success\": true, \"message\": \"SDK Init Success!\" }"}
 
-        Dictionary<string, object> dict1 =
+        Dictionary<string, object> response =
                        Json.Deserialize(jsonString) as Dictionary<string, object>;
 
-        if (dict1.ContainsKey(Response.TYPE)) {
+        if (response.ContainsKey(Response.TYPE)) {
 
-            long type = (long)dict1[Response.TYPE];
+            long type = (long)response[Response.TYPE];
 
             if (type == Response.LISTENER_TYPE_INIT) {
             }
 
             if (type == Response.LISTENER_TYPE_PAY) {
                 showToast("Payment Successful!");
-                if (dict1.ContainsKey(Response.DATA)) {
-                    string Data = (string) dict1[Response.DATA];
+                if (response.ContainsKey(Response.DATA)) {
+                    string Data = (string) response[Response.DATA];
 
                     Dictionary<string, object> payResponse =
                        Json.Deserialize (Data) as Dictionary<string, object>;
@@ -43,9 +43,9 @@ public class SDKUnityCallbackListener : MonoBehaviour {
                     UpdatePowerShots (Powershots_id);
                 }
 
-                if (dict1.ContainsKey(Response.DATA)) {
+                if (response.ContainsKey(Response.DATA)) {
                     Debug.Log ("Response DATA + " + Response.DATA);
-                    string Data = (string) dict1[Response.DATA];
+                    string Data = (string) response[Response.DATA];
 
                     Dictionary<string, object> payResponse =
                         Json.Deserialize (Data) as Dictionary<string, object>;
